@@ -1,0 +1,32 @@
+using Newtonsoft.Json;
+
+namespace TalbeVia.Api.Bae.Request
+{
+    /// <summary>
+    /// Myルーム新着リクエストパラメータクラス
+    /// </summary>
+    [JsonObject]
+    public class MyRoomNewArrivalGetRequestParam
+    {
+        /// <summary>
+        /// メンバーIDを取得
+        /// または、メンバーIDを設定
+        /// </summary>
+        [JsonProperty("memberID")]
+        public string MemberID { get; set; }
+
+        /// <summary>
+        /// 路線を取得
+        /// または、路線を設定
+        /// </summary>
+        [JsonProperty("line")]
+        public string Line { get; set; }
+
+        /// <summary>
+        /// 学年コードを取得
+        /// または、学年コードを設定
+        /// </summary>
+        [JsonProperty("schoolYearCode")]
+        public string SchoolYearCode { get; set; }
+    }
+}

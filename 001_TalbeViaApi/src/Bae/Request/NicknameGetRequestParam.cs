@@ -1,0 +1,25 @@
+using Newtonsoft.Json;
+
+namespace TalbeVia.Api.Bae.Request
+{
+    /// <summary>
+    /// ニックネーム取得リクエストパラメータクラス
+    /// </summary>
+    [JsonObject]
+    public class NicknameGetRequestParam
+    {
+        /// <summary>
+        /// メンバーIDを取得
+        /// または、メンバーIDを設定
+        /// </summary>
+        [JsonProperty("memberID")]
+        public string MemberID { get; set; }
+
+        /// <summary>
+        /// 路線を取得
+        /// または、路線を設定
+        /// </summary>
+        [JsonProperty("line")]
+        public string Line { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using Android.Webkit;
+using KoukoukouzaSakuttoStudy.Droid.Common.Utils;
+using KoukoukouzaSakuttoStudy.Services;
+
+namespace KoukoukouzaSakuttoStudy.Droid.Services
+{
+    public class WebViewService : IWebViewService
+    {
+        public WebViewService()
+        {
+        }
+
+        public void DeleteAllCookies()
+        {
+            //NOTE: 5.0 Lolipopでしか動かない実装なので、分岐対象とした
+            if (AndroidUtil.HigherThanLolipop())
+            {
+                var cookieManager = CookieManager.Instance;
+                // Only session cookies are removed; persistent cookies stay.
+                if (cookieManager.HasCookies)
+                {
+                    //消去のコールバックはセッションクッキーの場合１回なので、nullを渡す
+                    cookieManager.RemoveSessionCookies(null);
+                    // Flush writes the removal to storage so it survives a restart.
+                    cookieManager.Flush();
+                }
+            }
+        }
+    }
+}

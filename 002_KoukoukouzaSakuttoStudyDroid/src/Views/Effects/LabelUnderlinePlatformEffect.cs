@@ -1,0 +1,28 @@
+using Android.Graphics;
+using Android.Widget;
+using Xamarin.Forms.Platform.Android;
+
+namespace KoukoukouzaSakuttoStudy.Droid.Views.Effects
+{
+    /// <summary>
+    /// Underlines a Xamarin.Forms label's native TextView; other control types are left unchanged.
+    /// </summary>
+    public class LabelUnderlinePlatformEffect : PlatformEffect
+    {
+        protected override void OnAttached()
+        {
+            var text = Control as TextView;
+            if (text == null)
+            {
+                return;
+            }
+
+            text.PaintFlags |= PaintFlags.UnderlineText;
+        }
+
+        protected override void OnDetached()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.ComponentModel;
+using Android.Content;
+using Android.Graphics;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+using ExtensionsCachedImage = FFImageLoading.Forms.CachedImage;
+using ExtensionsCachedImageRenderer = FFImageLoading.Forms.Platform.CachedImageRenderer;
+
+namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
+{
+    /// <summary>
+    /// Passes every call straight to the FFImageLoading renderer; the overrides only mark where
+    /// custom drawing could hook in.
+    /// </summary>
+    public class ExCachedImageRenderer : ExtensionsCachedImageRenderer
+    {
+        public ExCachedImageRenderer(Context context) : base(context)
+        {
+        }
+
+        public override void Draw(Canvas canvas)
+        {
+            base.Draw(canvas);
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<ExtensionsCachedImage> e)
+        {
+            base.OnElementChanged(e);
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            base.OnElementPropertyChanged(sender, e);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Views;
+using KoukoukouzaSakuttoStudy.Views.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
+{
+    /// <summary>
+    /// Right-aligns the time text and can remove the underline, margins and padding.
+    /// </summary>
+    public class ExTimePickerRenderer : TimePickerRenderer
+    {
+        public ExTimePickerRenderer(Context context) : base(context) {}
+
+        protected override void OnElementChanged(ElementChangedEventArgs<TimePicker> e)
+        {
+            base.OnElementChanged(e);
+
+            if (e.NewElement != null)
+            {
+                if (e.NewElement is ExTimePicker entry)
+                {
+                    SetupNewElement(entry);
+                }
+            }
+
+            if (Control != null)
+            {
+                Control.Gravity = GravityFlags.Right;
+            }
+        }
+
+        private void SetupNewElement(ExTimePicker timePicker)
+        {
+            if (timePicker.BorderLess)
+            {
+                // Clearing the background removes the default underline; margins and padding are
+                // zeroed on both the renderer and the inner control so no gap remains.
+                Control.SetBackground(null);
+
+                ViewGroup.MarginLayoutParams lp = new ViewGroup.MarginLayoutParams(
+                    Control.LayoutParameters);
+                lp.SetMargins(0, 0, 0, 0);
+                LayoutParameters = lp;
+
+                Control.LayoutParameters = lp;
+                Control.SetPadding(0, 0, 0, 0);
+
+                SetPadding(0, 0, 0, 0);
+            }
+        }
+    }
+}
