@@ -70,19 +70,19 @@ namespace TalbeVia.Api.Bae
             }
 
             //APIヘッダーをセットする
-            if (!string.IsNullOrEmpty(ApiVersion) && !Header.ContainsKey("X-Api-Version"))
+            if (!string.IsNullOrEmpty(ApiVersion) && (Header == null || !Header.ContainsKey("X-Api-Version")))
             {
                 // A header that is already set is not replaced, so changing ApiVersion later has
                 // no effect on this instance.
                 SetHeader("X-Api-Version", ApiVersion);
             }
 
-            if (!string.IsNullOrEmpty(CallerId) && !Header.ContainsKey("X-Caller-Id"))
+            if (!string.IsNullOrEmpty(CallerId) && (Header == null || !Header.ContainsKey("X-Caller-Id")))
             {
                 SetHeader("X-Caller-Id", CallerId);
             }
 
-            if (!string.IsNullOrEmpty(LocalAppHttpsKey) && !Header.ContainsKey("X-LOCAL-APP-HTTPS-KEY"))
+            if (!string.IsNullOrEmpty(LocalAppHttpsKey) && (Header == null || !Header.ContainsKey("X-LOCAL-APP-HTTPS-KEY")))
             {
                 SetHeader("X-LOCAL-APP-HTTPS-KEY", LocalAppHttpsKey);
             }

@@ -154,7 +154,7 @@ namespace TalbeVia.Api.Bae.Request
             this.ScheduleKubun = cuInfo.ScheduleKubun;
             this.ScheduleName = cuInfo.ScheduleName;
             this.MethodKubun = cuInfo.MethodKubun;
-            this.MethodName = cuInfo.MethodKubun;
+            this.MethodName = cuInfo.MethodName;
             this.RecommendExaminationPresenceOrAbsence = cuInfo.RecommendExaminationPresenceOrAbsence;
             this.ApplyMultipleSchoolsUniversityPresenceOrAbsence = cuInfo.ApplyMultipleSchoolsUniversityPresenceOrAbsence;
         }

@@ -1,0 +1,34 @@
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Xunit;
+
+// The library's HTTP clients and its helpers' shared values are static, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Starts the back-end stand-in in-process on a free port of 127.0.0.1 for the tests that talk to it.
+    /// </summary>
+    public class BackEndFixture : IAsyncLifetime
+    {
+        private WebApplication app;
+
+        public string Url { get; private set; }
+
+        public async Task InitializeAsync()
+        {
+            (app, Url) = await BackEndServer.StartAsync();
+        }
+
+        public async Task DisposeAsync()
+        {
+            await app.DisposeAsync();
+        }
+    }
+
+    [CollectionDefinition("BackEnd")]
+    public class BackEndCollection : ICollectionFixture<BackEndFixture>
+    {
+    }
+}
