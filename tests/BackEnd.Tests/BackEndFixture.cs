@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Xunit;
@@ -24,6 +27,18 @@ namespace BackEnd.Tests
         public async Task DisposeAsync()
         {
             await app.DisposeAsync();
+        }
+    }
+
+    internal static class TestData
+    {
+        /// <summary>
+        /// The app's saved state goes to a folder of this run, not the user's own data folder.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void UseOwnDataFolder()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "BackEnd.Tests." + Environment.ProcessId));
         }
     }
 
