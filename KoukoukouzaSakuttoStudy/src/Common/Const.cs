@@ -44,6 +44,11 @@ namespace KoukoukouzaSakuttoStudy.Common
         public static string APP_ID = "KoukoukouzaSakuttoStudy";
 
         /// <summary>
+        /// BAE API の JSON-RPC バージョン
+        /// </summary>
+        public const string BAE_JSON_RPC_VERSION = "2.0";
+
+        /// <summary>
         /// BAE API のバージョン
         /// </summary>
         public static string BAE_API_VERSION = "1.0";
