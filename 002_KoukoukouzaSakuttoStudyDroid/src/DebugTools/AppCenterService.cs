@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.DebugTools.AppCenterService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.DebugTools
 {
     public class AppCenterService : KoukoukouzaSakuttoStudy.DebugTools.IAppCenterService

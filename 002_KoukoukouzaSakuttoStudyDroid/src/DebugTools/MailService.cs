@@ -7,6 +7,8 @@ using Android.OS;
 using Android.Net;
 using KoukoukouzaSakuttoStudy.Droid.Common.Utils;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.DebugTools.MailService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.DebugTools
 {
     public class MailService : KoukoukouzaSakuttoStudy.DebugTools.IMailService

@@ -5,6 +5,8 @@ using Android.Media;
 using KoukoukouzaSakuttoStudy.Services;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.AudioService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     public class AudioService : IAudioService

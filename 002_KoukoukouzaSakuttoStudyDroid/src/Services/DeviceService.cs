@@ -6,6 +6,8 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.DeviceService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

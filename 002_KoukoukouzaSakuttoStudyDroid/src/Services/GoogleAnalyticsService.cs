@@ -4,6 +4,8 @@ using Android.OS;
 using Firebase.Analytics;
 using KoukoukouzaSakuttoStudy.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.GoogleAnalyticsService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     public class GoogleAnalyticsService : IGoogleAnalyticsService

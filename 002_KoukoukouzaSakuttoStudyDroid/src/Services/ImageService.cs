@@ -5,6 +5,8 @@ using KoukoukouzaSakuttoStudy.Common.Utils;
 using KoukoukouzaSakuttoStudy.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.ImageService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

@@ -10,6 +10,8 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.LocalNotificationService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

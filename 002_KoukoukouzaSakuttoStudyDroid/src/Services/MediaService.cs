@@ -3,6 +3,8 @@ using System.Threading.Tasks;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.MediaService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

@@ -5,6 +5,8 @@ using Android.OS;
 using KoukoukouzaSakuttoStudy.Services;
 using Android.App;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.PermissionService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

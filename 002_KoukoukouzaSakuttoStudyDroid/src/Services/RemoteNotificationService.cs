@@ -15,6 +15,8 @@ using KoukoukouzaSakuttoStudy.Services;
 using AndroidX.Core.App;
 using KoukoukouzaSakuttoStudy.Droid.Common.Utils;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.RemoteNotificationService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

@@ -4,6 +4,8 @@ using System.Text;
 using KoukoukouzaSakuttoStudy.Common.Utils;
 using KoukoukouzaSakuttoStudy.Common.States;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.StringConverterService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     /// <summary>

@@ -3,6 +3,8 @@ using KoukoukouzaSakuttoStudy.Services;
 using Android.Widget;
 using Android.OS;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.ToastService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     public class ToastService : IToastService

@@ -2,6 +2,8 @@ using Android.Webkit;
 using KoukoukouzaSakuttoStudy.Droid.Common.Utils;
 using KoukoukouzaSakuttoStudy.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(KoukoukouzaSakuttoStudy.Droid.Services.WebViewService))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Services
 {
     public class WebViewService : IWebViewService

@@ -12,12 +12,12 @@ using Size = Xamarin.Forms.Size;
 
 namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
 {
-    public class ImageUtil
+    public static class ImageUtil
     {
         /// <summary>
         /// 画像をBitmapに変換する。
         /// </summary>
-        public static Bitmap ToBitmap(byte[] data)
+        public static Bitmap ToBitmap(this byte[] data)
         {
             // A null data argument throws here; undecodable bytes make DecodeByteArray return
             // null.
@@ -27,7 +27,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
         /// <summary>
         /// 画像をByte配列に変換する。
         /// </summary>
-        public static byte[] ToByteArray(Image image)
+        public static byte[] ToByteArray(this Image image)
         {
             byte[] data = null;
             // Only JPEG images are converted. Other formats return null.
@@ -50,7 +50,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
         /// <summary>
         /// 画像データをByte配列に変換する。
         /// </summary>
-        public static byte[] ToByteArray(Bitmap bitmap, Bitmap.CompressFormat format, int quality = 100)
+        public static byte[] ToByteArray(this Bitmap bitmap, Bitmap.CompressFormat format, int quality = 100)
         {
             using (var stream = new MemoryStream())
             {
@@ -104,7 +104,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
         /// <summary>
         /// 画像を右に90度回転させる
         /// </summary>
-        public static Bitmap RotateBitmap(Bitmap bitmap, float degrees)
+        public static Bitmap RotateBitmap(this Bitmap bitmap, float degrees)
         {
             using (var matrix = new Matrix())
             {

@@ -2,6 +2,9 @@ using Android.Graphics;
 using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("KoukoukouzaSakuttoStudy")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(KoukoukouzaSakuttoStudy.Droid.Views.Effects.LabelUnderlinePlatformEffect), "LabelUnderlineEffect")]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Effects
 {
     /// <summary>

@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using static Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExBox), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExBoxRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

@@ -9,6 +9,8 @@ using Xamarin.Forms.Platform.Android;
 using Button = Xamarin.Forms.Button;
 using Rectangle = Xamarin.Forms.Rectangle;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExButton), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExButtonRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

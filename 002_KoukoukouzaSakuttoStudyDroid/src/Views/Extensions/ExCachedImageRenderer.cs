@@ -7,6 +7,8 @@ using Xamarin.Forms.Platform.Android;
 using ExtensionsCachedImage = FFImageLoading.Forms.CachedImage;
 using ExtensionsCachedImageRenderer = FFImageLoading.Forms.Platform.CachedImageRenderer;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(FFImageLoading.Forms.CachedImage), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExCachedImageRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

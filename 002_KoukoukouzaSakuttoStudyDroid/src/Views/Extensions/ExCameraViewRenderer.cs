@@ -8,6 +8,8 @@ using Xamarin.Forms.Platform.Android;
 using KoukoukouzaSakuttoStudy.Views.Extensions;
 using KoukoukouzaSakuttoStudy.Droid.Views.Extensions.Camera;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExCameraView), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExCameraViewRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using Xamarin.Forms.Platform.Android;
 using Shader = Android.Graphics.Shader;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.ContentPage), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExContentPageRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

@@ -7,6 +7,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ExtensionsContentView = KoukoukouzaSakuttoStudy.Views.Extensions.ExContentView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExContentView), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExContentViewRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

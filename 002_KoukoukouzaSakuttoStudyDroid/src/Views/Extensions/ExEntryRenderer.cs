@@ -12,6 +12,8 @@ using Xamarin.Forms.Platform.Android;
 using Exception = System.Exception;
 using TextAlignment = Xamarin.Forms.TextAlignment;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExEntry), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExEntryRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

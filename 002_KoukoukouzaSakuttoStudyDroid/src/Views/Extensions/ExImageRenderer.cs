@@ -5,6 +5,8 @@ using System;
 using KoukoukouzaSakuttoStudy.Views.Extensions;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExImage), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExImageRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

@@ -4,6 +4,8 @@ using Xamarin.Forms.Platform.Android;
 
 using ExtensionsNestedScrollView = KoukoukouzaSakuttoStudy.Views.Extensions.ExNestedScrollView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExNestedScrollView), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExNestedScrollViewRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

@@ -7,6 +7,8 @@ using Android.Widget;
 using System.ComponentModel;
 using KoukoukouzaSakuttoStudy.Views.Extensions;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExPicker), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExPickerRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

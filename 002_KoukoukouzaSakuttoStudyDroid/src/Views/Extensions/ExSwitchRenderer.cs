@@ -3,6 +3,8 @@ using Android.Graphics;
 using KoukoukouzaSakuttoStudy.Views.Extensions;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExSwitch), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExSwitchRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

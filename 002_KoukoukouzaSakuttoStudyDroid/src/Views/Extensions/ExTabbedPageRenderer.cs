@@ -8,6 +8,8 @@ using Google.Android.Material.Tabs;
 using KoukoukouzaSakuttoStudy.Views.Extensions;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExTabbedPage), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExTabbedPageRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     public class ExTabbedPageRenderer : Xamarin.Forms.Platform.Android.AppCompat.TabbedPageRenderer

@@ -5,6 +5,8 @@ using KoukoukouzaSakuttoStudy.Views.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExTimePicker), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExTimePickerRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

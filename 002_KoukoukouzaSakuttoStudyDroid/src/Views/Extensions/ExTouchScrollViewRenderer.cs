@@ -4,6 +4,8 @@ using KoukoukouzaSakuttoStudy.Views.Extensions;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExTouchScrollView), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExTouchScrollViewRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     /// <summary>

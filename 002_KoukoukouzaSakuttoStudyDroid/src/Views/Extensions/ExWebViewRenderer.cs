@@ -16,6 +16,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExWebViewRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     public class ExWebViewRenderer : WebViewRenderer

@@ -3,6 +3,8 @@ using Android.Views;
 using KoukoukouzaSakuttoStudy.Droid.Common.Utils;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(KoukoukouzaSakuttoStudy.Views.Extensions.ExWrapScrollView), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExWrapScrollViewRenderer))]
+
 namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 {
     public class ExWrapScrollViewRenderer : ScrollViewRenderer

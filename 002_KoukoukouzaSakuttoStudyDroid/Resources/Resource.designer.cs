@@ -1,7 +1,22 @@
-namespace KoukoukouzaSakuttoStudy.Droid
-{
-	public partial class Resource
-	{
+#pragma warning disable 1591
+
+namespace KoukoukouzaSakuttoStudy.Droid {
+	[System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Android.Build.Tasks", "13.2.0.93")]
+	public partial class Resource {
+		static Resource()
+		{
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+
+        public partial class Style {
+            static Style() {
+                Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Style() {
+            }
+        }
+
 		public partial class Styleable
 		{
 			
@@ -51,3 +66,4 @@ namespace KoukoukouzaSakuttoStudy.Droid
 		}
 	}
 }
+#pragma warning restore 1591
