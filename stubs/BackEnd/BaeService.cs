@@ -26,8 +26,8 @@ namespace BackEnd
             var p = call["params"] as JsonObject ?? new JsonObject();
             var memberId = (string)p["memberID"];
             var stored = method == null ? null : storedResults[method] as JsonObject;
-            var takesMemberID = method != null && (method.StartsWith("common.kvs.") || method.StartsWith("comunication.memberTask.")
-                || method.StartsWith("profile.") && stored == null || (bool?)stored?["takesMemberID"] == true);
+            // Every method kept in memory is per member but the business date; a stored one says so itself.
+            var takesMemberID = stored != null ? (bool?)stored["takesMemberID"] == true : method != "common.bizDate.get";
 
             if (!IsKnown(method) && stored == null)
             {
