@@ -18,9 +18,15 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
     public class NotificationMessagingService : FirebaseMessagingService
     {
 
-        // Incoming data messages are ignored.
+        // A message that carries a notification is shown with its title and body;
+        // a message without one is ignored.
         public override void OnMessageReceived(RemoteMessage p0)
         {
+            var notification = p0.GetNotification();
+            if (notification != null)
+            {
+                SendNotification(notification.Title, notification.Body);
+            }
         }
 
         public override void OnNewToken(string p0)
