@@ -4,7 +4,6 @@ using TalbeVia.Api.Common;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace TalbeVia.Api.Bae
@@ -112,8 +111,7 @@ namespace TalbeVia.Api.Bae
         }
 
         /// <summary>
-        /// Matches the first reply whose JSON text contains requestId as a regex. An ID that is a
-        /// prefix of another, or holds regex metacharacters, can match the wrong reply.
+        /// Returns the first reply whose "id" equals requestId.
         /// </summary>
         public T GetResponse<T>(string requestId)
         {
@@ -128,7 +126,7 @@ namespace TalbeVia.Api.Bae
 
             for (int i = 0; i < this.responseJsonList.Count; i++)
             {
-                if (Regex.IsMatch(this.responseJsonList[i], requestId))
+                if (JsonConvert.DeserializeObject<BaeApiResponseBase>(this.responseJsonList[i])?.ID == requestId)
                 {
                     return JsonConvert.DeserializeObject<T>(this.responseJsonList[i]);
                 }

@@ -42,14 +42,17 @@ namespace BackEnd.Tests.Api
         public async Task BatchRepliesAreMatchedByRequestId()
         {
             var set = KvsSet("light");
-            var get = new KvsGetRequest { Params = new KvsGetRequestParam { MemberID = "M00000001", AppliID = "sakusuta", KvsKey1 = "theme" } };
+            set.ID = "10";
+            var get = new KvsGetRequest { ID = "1", Params = new KvsGetRequestParam { MemberID = "M00000001", AppliID = "sakusuta", KvsKey1 = "theme" } };
             var tasks = new MemberTaskSetRequest
             {
                 Params = new MemberTaskSetRequestParam { MemberID = "M00000001", Line = "KOU", TaskList = new List<MemberTaskInfo> { new MemberTaskInfo { TaskInfo = "英単語" } } }
             };
             helper.AddRequest(set);
             helper.AddRequest(get);
+            var subjects = new UniversityAnotherExaminationSubjectDetailGetRequest { Params = new UniversityAnotherExaminationSubjectDetailGetRequestParam { Line = "KOU" } };
             helper.AddRequest(tasks);
+            helper.AddRequest(subjects);
 
             var result = await helper.PostRequest();
 
@@ -58,6 +61,8 @@ namespace BackEnd.Tests.Api
             Assert.Equal("light", helper.GetResponse<KvsGetResponse>(get.ID).Result.KvsValue);
             Assert.Equal(get.ID, helper.GetResponse<KvsGetResponse>(get.ID).ID);
             Assert.NotNull(helper.GetResponse<MemberTaskSetResponse>(tasks.ID).Result.UpdateInfo.TaskList[0].TaskID);
+            Assert.Equal("0101", helper.GetResponse<UniversityAnotherExaminationSubjectDetailGetResponse>(subjects.ID)
+                .Result.UniversityExaminationSubjectDetailInformation[0].ExaminationSubjectDetailInformation[0].SubjectDetailCode);
         }
 
         [Fact]

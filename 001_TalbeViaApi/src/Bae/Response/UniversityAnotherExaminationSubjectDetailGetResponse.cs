@@ -51,7 +51,7 @@ namespace TalbeVia.Api.Bae.Response
         /// <summary>
         /// 教科試験科目詳細情報
         /// </summary>
-        [JsonProperty(PropertyName = "universityCode")]
+        [JsonProperty(PropertyName = "examinationSubjectDetailInformation")]
         public List<ExaminationSubjectDetailInfo> ExaminationSubjectDetailInformation { get; set; }
     }
 
