@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using TalbeVia.Api.Auth;
 using TalbeVia.Api.Auth.Request;
 using TalbeVia.Api.Bae.Codes;
+using TalbeVia.Api.Bae.Response;
 using TalbeVia.Api.Common;
 using TalbeVia.Api.Common.Utils;
 using TalbeVia.Api.DebugLog;
@@ -51,6 +52,10 @@ namespace BackEnd.Tests.Api
             Assert.True(CD004ExecResult.ToBool(CD004ExecResult.Normal));
             Assert.True(CD281Gtz.IsDefined("S1"));
             Assert.False(CD281Gtz.IsDefined("s1"));
+#pragma warning disable CS0618 // the obsolete withdrawal fields must still hold CD193's codes
+            Assert.Equal(new[] { CD193WithdrawKubun.Not, CD193WithdrawKubun.OneMonth, CD193WithdrawKubun.OneMonthOver },
+                new[] { MemberInfoGetResponseResult.WithdrawKubun0, MemberInfoGetResponseResult.WithdrawKubun1, MemberInfoGetResponseResult.WithdrawKubun2 });
+#pragma warning restore CS0618
         }
 
         [Fact]

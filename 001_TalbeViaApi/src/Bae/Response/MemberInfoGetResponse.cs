@@ -36,19 +36,15 @@ namespace TalbeVia.Api.Bae.Response
         public const string ShippingDoneFlagDone = "1";
         /// <summary>
         /// Static readonly fields, unlike the const flags above, are read at run time, so callers
-        /// that copied the value still see a change here. The name's number is one below its value:
-        /// WithdrawKubun0 holds "1".
+        /// that copied the value still see a change here. Each holds the CD193WithdrawKubun code of
+        /// its number.
         /// </summary>
         [Obsolete("TalbeVia.Api.Bae.Codesを利用する")]
         [JsonIgnore]
-        public static readonly string WithdrawKubun0 = "1";
-        /// <summary>
-        /// WithdrawKubun1 and WithdrawKubun2 both hold "2", so a comparison against either one
-        /// matches the same input and cannot tell the two apart.
-        /// </summary>
+        public static readonly string WithdrawKubun0 = "0";
         [Obsolete("TalbeVia.Api.Bae.Codesを利用する")]
         [JsonIgnore]
-        public static readonly string WithdrawKubun1 = "2";
+        public static readonly string WithdrawKubun1 = "1";
         [Obsolete("TalbeVia.Api.Bae.Codesを利用する")]
         [JsonIgnore]
         public static readonly string WithdrawKubun2 = "2";
