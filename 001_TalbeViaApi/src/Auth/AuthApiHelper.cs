@@ -210,9 +210,14 @@ namespace TalbeVia.Api.Auth
             var baseResult = await GetOnetimeKey(requestParam);
             if (!(baseResult.IsSuccess())) { return baseResult.ConvertErrorResult<string>(); }
 
+            // A reply without a onetimeid gives no link and is reported as Fatal.
+            if (baseResult.Data?.OnetimeId == null)
+            {
+                return BelraToResult<string>.GetErrorResult(baseResult.Url, new Exception("ワンタイムキーが取得できませんでした。"), BelraToErrorType.Fatal);
+            }
+
             // requestParam.AppID is read after validation, so it may be the shared AppId filled in
-            // by GetOnetimeKey. If the reply has no onetimeid, the null key is passed on to
-            // CreateSsoAuthURL.
+            // by GetOnetimeKey.
             return BelraToResult<string>.GetSuccessResult(baseResult.Url, baseResult.StatusCode, CreateSsoAuthURL(baseResult.Data.OnetimeId, requestParam.AppID, nextUrl));
         }
 

@@ -45,7 +45,7 @@ namespace TalbeVia.Api.Bae.Request
                 var diagnosisSubjectDetailList = new List<DiagnosisEntranceExamSubjectDetailInformation>();
                 foreach (EntranceExamSubjectDetailInformation subjectDetail in diagnosisResultInfo.EntranceExamSubjectDetailInformation)
                 {
-                    if (subjectDetail.ExaminationSubjectDetailInformation == null) break;
+                    if (subjectDetail.ExaminationSubjectDetailInformation == null) continue;
                     var subjectDetailInfoList = new List<ExaminationSubjectDetailInformation>();
                     foreach (Bae.Response.ExaminationSubjectDetailInformation subject in subjectDetail.ExaminationSubjectDetailInformation)
                     {
@@ -72,11 +72,11 @@ namespace TalbeVia.Api.Bae.Request
                 {
                     if (swInfo == null) break;
                     var sbDetailList = new List<StrongWeakSubjectDetailInformation>();
-                    foreach (Bae.Response.StrongWeakSubjectDetailInformation sbDetail in swInfo.StrongWeakSubjectDetailInformation)
+                    foreach (Bae.Response.StrongWeakSubjectDetailInformation sbDetail in swInfo.StrongWeakSubjectDetailInformation ?? new List<Bae.Response.StrongWeakSubjectDetailInformation>())
                     {
                         if (sbDetail == null) break;
                         var fieldList = new List<StrongWeakFieldInformation>();
-                        foreach (Bae.Response.StrongWeakFieldInformation field in sbDetail.StrongWeakFieldInformation)
+                        foreach (Bae.Response.StrongWeakFieldInformation field in sbDetail.StrongWeakFieldInformation ?? new List<Bae.Response.StrongWeakFieldInformation>())
                         {
                             if (field == null) break;
                             fieldList.Add(new StrongWeakFieldInformation(field));
