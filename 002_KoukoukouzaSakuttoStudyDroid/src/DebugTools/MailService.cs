@@ -67,7 +67,11 @@ namespace KoukoukouzaSakuttoStudy.Droid.DebugTools
 
                     System.IO.File.Copy(sendFile.Path, file.Path);
 
-                    intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(file));
+                    // The copy is shared through the app's FileProvider, since a file:// address
+                    // cannot leave the app.
+                    Context context = AndroidUtil.GetContext();
+                    intent.PutExtra(Intent.ExtraStream, AndroidX.Core.Content.FileProvider.GetUriForFile(context, context.PackageName + ".fileprovider", file));
+                    intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                 }
                 AndroidUtil.GetContext()?.StartActivity(intent);
             }

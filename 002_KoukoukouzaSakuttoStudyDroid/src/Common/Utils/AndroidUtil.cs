@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -143,9 +144,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
         /// </summary>
         public static Activity GetActivity()
         {
-            // If no activity is found, the application context is cast to Activity, and that cast
-            // throws InvalidCastException.
-            return CrossCurrentActivity.Current?.Activity ?? Forms.Context as Activity ?? (Activity)Android.App.Application.Context;
+            // If no activity is found, null is returned.
+            return CrossCurrentActivity.Current?.Activity ?? Forms.Context as Activity ?? Android.App.Application.Context as Activity;
         }
 
         /// <summary>
@@ -312,11 +312,9 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
                 }
                 var intent = new Intent(Intent.ActionView, uri);
 
-                // SetFlags replaces the flags rather than adding them, so only NewTask stays set
-                // after the next line.
                 intent.SetFlags(ActivityFlags.ClearTop);
                 // NewTask is required because the context may not be an activity.
-                intent.SetFlags(ActivityFlags.NewTask);
+                intent.AddFlags(ActivityFlags.NewTask);
 
                 if (!HasResolveInfo(context, intent, PackageInfoFlags.MatchDefaultOnly))
                 {
@@ -324,9 +322,11 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
                 }
                 if (appLinkOnly)
                 {
-                    // The second query uses the MatchDirectBootAware flag; the app-link check
-                    // depends on what that query returns.
-                    if (!HasResolveInfo(context, intent, PackageInfoFlags.MatchDirectBootAware))
+                    // Browsers open the scheme with no host; an app link needs a handler that is
+                    // not one of them.
+                    var browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri.Scheme + "://"));
+                    var browsers = context.PackageManager.QueryIntentActivities(browserIntent, PackageInfoFlags.MatchDefaultOnly).Select(info => info.ActivityInfo.PackageName).ToList();
+                    if (!context.PackageManager.QueryIntentActivities(intent, PackageInfoFlags.MatchDefaultOnly).Any(info => !browsers.Contains(info.ActivityInfo.PackageName)))
                     {
                         // AppLinkのみ対応で、アプリがインストールされていない場合
                         return false;

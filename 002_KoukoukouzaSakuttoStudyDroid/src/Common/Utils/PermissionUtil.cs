@@ -206,8 +206,6 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
                     try
                     {
                         List<string> deniedPermissions = new List<string>();
-                        // When the request is interrupted, Android can return empty arrays, and
-                        // then the task resolves with no denials.
                         for (int i = 0; i < grantResults.Length; i++)
                         {
                             if (grantResults[i] != Permission.Granted)
@@ -215,7 +213,12 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
                                 deniedPermissions.Add(permissions[i]);
                             }
                         }
-                        if (deniedPermissions.Count == 0)
+                        if (grantResults.Length == 0)
+                        {
+                            // An interrupted request gives empty arrays, so the request is cancelled.
+                            tcs.SetCanceled();
+                        }
+                        else if (deniedPermissions.Count == 0)
                         {
                             tcs.SetResult(new string[0]);
                         }
