@@ -13,7 +13,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
     {
         /// <summary>
         /// Plays a raw resource by name only in normal ringer mode. In silent or vibrate mode
-        /// nothing sounds, yet true is still returned.
+        /// nothing sounds and the player is released, yet true is still returned.
         /// </summary>
         public bool PlayFromMediaPlayer(string fileName)
         {
@@ -26,6 +26,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
                 var volume = audioManager.GetStreamVolume(Stream.Music);
                 mediaPlayer.SetVolume(volume, volume);
                 mediaPlayer.Start();
+            }
+            else
+            {
+                mediaPlayer?.Release();
             }
 
             return true;
@@ -46,6 +50,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
                     mediaPlayer.Start();
                 });
             }
+            else
+            {
+                mediaPlayer?.Release();
+            }
 
             return true;
         }
@@ -54,7 +62,13 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
         {
             // GetIdentifier returns 0 when no raw resource has this name.
             var resId = Application.Context.Resources.GetIdentifier(fileName, "raw", Application.Context.PackageName);
-            return MediaPlayer.Create(Application.Context, resId);
+            var mediaPlayer = MediaPlayer.Create(Application.Context, resId);
+            if (mediaPlayer != null)
+            {
+                // 再生が終わったら解放する
+                mediaPlayer.Completion += (sender, e) => mediaPlayer.Release();
+            }
+            return mediaPlayer;
         }
     }
 }

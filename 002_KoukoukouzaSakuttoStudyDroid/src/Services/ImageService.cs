@@ -162,8 +162,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
         public Xamarin.Forms.Size GetImageSize(string fileName)
         {
-            var bitmap = BitmapFactory.DecodeFile(fileName);
-            return new Xamarin.Forms.Size(bitmap.Width, bitmap.Height);
+            // Only the bounds are decoded; no pixels are allocated.
+            return KoukoukouzaSakuttoStudy.Droid.Common.Utils.ImageUtil.GetImageSize(fileName);
         }
     }
 

@@ -47,10 +47,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
                 return CreateNotificationWithChannel(context, notificationManager, title, body);
             }
 
-            // The same request code and intent are used for every notification, so each new
-            // PendingIntent takes the place of the earlier one.
+            // The same request code and intent are used for every notification, so they share one
+            // PendingIntent; it is not one-shot, so every shown notification still opens the app.
             Intent resultIntent = new Intent(context, typeof(MainActivity));
-            var resultPendingIntent = GetActivity(context, pendingIntentRequestCode, resultIntent, PendingIntentFlags.OneShot);
+            var resultPendingIntent = GetActivity(context, pendingIntentRequestCode, resultIntent, PendingIntentFlags.UpdateCurrent);
 
             var builder = new Notification.Builder(context);
             builder.SetContentTitle(title);
@@ -78,7 +78,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
         private Notification CreateNotificationWithChannel(Context context, NotificationManager notificationManager, string title, string body)
         {
             Intent resultIntent = new Intent(context, typeof(MainActivity));
-            var resultPendingIntent = GetActivity(context, pendingIntentRequestCode, resultIntent, PendingIntentFlags.OneShot);
+            var resultPendingIntent = GetActivity(context, pendingIntentRequestCode, resultIntent, PendingIntentFlags.UpdateCurrent);
 
             // Channel settings are fixed once the channel is created, so an existing channel is
             // reused and none of its settings are changed here.

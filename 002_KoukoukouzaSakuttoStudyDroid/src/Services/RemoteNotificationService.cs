@@ -71,7 +71,9 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             }
 
             // 登録IDを取得する
-            var token = FirebaseMessaging.Instance.GetToken().Result.ToString();
+            // The token task is waited for on a worker thread, since Tasks.Await may not block the
+            // main thread.
+            var token = System.Threading.Tasks.Task.Run(() => Android.Gms.Tasks.TasksClass.Await(FirebaseMessaging.Instance.GetToken()).ToString()).Result;
             // The token is saved only after the server accepts it; if registration fails, the
             // stored token stays as it was.
             if (System.Threading.Tasks.Task.Run(async () => { return await new NotificationModel().RegistRegistrationID(MemberInfoManager.Instance.MemberID, MemberInfoManager.Instance.ProductLineCode, "KoukoukouzaSakuttoStudy", token); }).Result)

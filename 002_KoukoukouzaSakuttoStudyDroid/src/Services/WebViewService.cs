@@ -18,11 +18,11 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             if (AndroidUtil.HigherThanLolipop())
             {
                 var cookieManager = CookieManager.Instance;
-                // Only session cookies are removed; persistent cookies stay.
+                // Session and persistent cookies are both removed.
                 if (cookieManager.HasCookies)
                 {
-                    //消去のコールバックはセッションクッキーの場合１回なので、nullを渡す
-                    cookieManager.RemoveSessionCookies(null);
+                    //消去のコールバックは使わないので、nullを渡す
+                    cookieManager.RemoveAllCookies(null);
                     // Flush writes the removal to storage so it survives a restart.
                     cookieManager.Flush();
                 }

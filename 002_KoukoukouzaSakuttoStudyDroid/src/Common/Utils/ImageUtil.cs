@@ -170,8 +170,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
         /// </summary>
         public static Size GetImageSize(UriImageSource source)
         {
-            // AbsoluteUri is passed as a file path, so http URIs cannot be decoded and give 0x0.
-            return GetImageSize(source.Uri.AbsoluteUri);
+            // LocalPath is the file path of a file URI; http URIs are not downloaded and give 0x0.
+            return GetImageSize(source.Uri.LocalPath);
         }
         /// <summary>
         /// 画像サイズを取得
@@ -181,7 +181,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
             CancellationToken cancellationToken = new CancellationToken();
             // This blocks on .Result and decodes the full bitmap. A null result from decoding
             // throws at Width.
-            using (var bitmap = BitmapFactory.DecodeStream(source.Stream(cancellationToken).Result))
+            using (var stream = source.Stream(cancellationToken).Result)
+            using (var bitmap = BitmapFactory.DecodeStream(stream))
             {
                 return new Size(bitmap.Width, bitmap.Height);
             }

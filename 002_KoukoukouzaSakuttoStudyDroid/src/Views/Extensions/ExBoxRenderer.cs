@@ -25,8 +25,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         {
             base.OnElementPropertyChanged(sender, e);
 
-            // RefreshDrawableState does not force a redraw by itself. These branches rely on the
-            // base handler or on other invalidation to call Draw again.
+            // RefreshDrawableState does not force a redraw by itself; the corner radius relies on
+            // the base handler, and the colours and line width invalidate the view.
             if (BoxView.CornerRadiusProperty.PropertyName.Equals(e.PropertyName))
             {
                 // BoxViewのコーナー半径プロパティがセットされている場合
@@ -37,17 +37,17 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             {
                 // BoxViewの塗りつぶし色プロパティがセットされている場合
                 // 再描画
-                RefreshDrawableState();
+                Invalidate();
             }
             else if (ExBox.StrokeColorProperty.PropertyName.Equals(e.PropertyName))
             {
                 // 再描画
-                RefreshDrawableState();
+                Invalidate();
             }
             else if (ExBox.LineWidthProperty.PropertyName.Equals(e.PropertyName))
             {
                 // 再描画
-                RefreshDrawableState();
+                Invalidate();
             }
         }
 

@@ -83,12 +83,12 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             {
                 if (cameraFragment != null)
                 {
-                    // The Ready handler is removed before detaching, so a late ready signal cannot
+                    // The Ready handler is removed before removing, so a late ready signal cannot
                     // reach a disposed fragment.
                     cameraFragment.Ready -= OnCameraFragmentReady;
 
                     FragmentTransaction fragmentTx = Context.GetFragmentManager().BeginTransaction();
-                    fragmentTx.Detach(cameraFragment);
+                    fragmentTx.Remove(cameraFragment);
                     fragmentTx.Commit();
                     cameraFragment.Dispose();
                     cameraFragment = null;
@@ -197,13 +197,13 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         }
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(disposing);
             if (disposing)
             {
-                // Done after base disposal; the fragment is detached and disposed only once
-                // because the field is then null.
+                // Done before base disposal, while the view's context can still be read; the
+                // fragment is removed and disposed only once because the field is then null.
                 DestroyCamerafragment();
             }
+            base.Dispose(disposing);
         }
         #endregion
 

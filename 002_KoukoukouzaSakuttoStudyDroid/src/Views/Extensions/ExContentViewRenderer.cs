@@ -43,10 +43,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             {
                 Drawable oldDrawable = this.Background;
                 this.Background = this.CreateBackgroundDrawable(element);
-                // Bounds are read right after assignment and may still be empty until the next
-                // layout.
+                // The view's own size is used, since the new drawable's bounds stay empty until it
+                // is drawn.
                 if (element.IsClippedToBounds)
-                    this.ClipBounds = this.Background.Bounds;
+                    this.ClipBounds = new Android.Graphics.Rect(0, 0, this.Width, this.Height);
 
                 // The old drawable is disposed only after the new one is set, so the view never
                 // holds a disposed background.

@@ -27,8 +27,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         {
             base.OnElementChanged(e);
 
-            // Set up only on first attach; later changes arrive through property events.
-            if (Control != null && e.OldElement == null)
+            // Set up on each new element; later changes arrive through property events.
+            if (Control != null)
             {
                 if(e.NewElement is ExEntry element)
                 {
@@ -123,7 +123,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         protected void UpdateAllowCopyAndPaste(ExEntry element)
         {
             // Turning off long click stops the usual long press path into the copy and paste menu.
-            LongClickable = element.AllowCopyAndPaste;
+            Control.LongClickable = element.AllowCopyAndPaste;
         }
     }
 

@@ -52,7 +52,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                     if (element.IsClippedToBounds)
                     {
                         // OnDrawが有効になるため再設定
-                        ClipBounds = Background.Bounds;
+                        ClipBounds = new Android.Graphics.Rect(0, 0, Width, Height);
                     }
 
                     oldBackground?.Dispose();

@@ -48,7 +48,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                     Control.TrackDrawable.SetColorFilter(offColor, PorterDuff.Mode.SrcAtop);
                 }
 
-                // Added on every element change; Dispose removes it once.
+                // Removed first, so the handler is added once however often the element changes.
+                Control.CheckedChange -= OnCheckedChange;
                 Control.CheckedChange += OnCheckedChange;
             }
         }
@@ -73,7 +74,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         protected override void Dispose(bool disposing)
         {
-            Control.CheckedChange -= OnCheckedChange;
+            if (Control != null)
+            {
+                Control.CheckedChange -= OnCheckedChange;
+            }
 
             base.Dispose(disposing);
         }

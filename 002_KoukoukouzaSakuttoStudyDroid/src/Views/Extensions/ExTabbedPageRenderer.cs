@@ -25,6 +25,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.TabbedPage> e)
         {
             base.OnElementChanged(e);
+            if (e.OldElement is KoukoukouzaSakuttoStudy.Views.Extensions.ExTabbedPage oldTabbedPage)
+            {
+                oldTabbedPage.SetAnimationAbleDelegate -= SetAnimationAble;
+            }
             if (this.Element is KoukoukouzaSakuttoStudy.Views.Extensions.ExTabbedPage exTabbedPage )
             {
                 exTabbedPage.SetAnimationAbleDelegate += SetAnimationAble;
@@ -39,10 +43,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             //最初のレイアウト時のみ、タブアイコン色を書き換え（書き換えが効かないため最初のタブのみ色変更）
             if (!initialDisplayFlg && tabLayout != null)
             {
-                tabLayout.GetTabAt(0).Icon.SetColorFilter(AndroidUtil.ColorFromHex("#005bac"), PorterDuff.Mode.SrcIn);
+                tabLayout.GetTabAt(0)?.Icon?.SetColorFilter(AndroidUtil.ColorFromHex("#005bac"), PorterDuff.Mode.SrcIn);
                 for (var i = 1; i < tabLayout.TabCount; i++)
                 {
-                    tabLayout.GetTabAt(i).Icon.SetColorFilter(AndroidUtil.ColorFromHex("#acacac"), PorterDuff.Mode.SrcIn);
+                    tabLayout.GetTabAt(i)?.Icon?.SetColorFilter(AndroidUtil.ColorFromHex("#acacac"), PorterDuff.Mode.SrcIn);
                 }
                 initialDisplayFlg = true;
             }
@@ -72,7 +76,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             for (var i = 0; i < tabLayout.TabCount; i++)
             {
                 if (tabLayout.GetTabAt(i)?.Icon == null)
-                    return;
+                    continue;
 
                 //選択中は青、それ以外は灰色
                 if (i == selectedTabPosition)
@@ -102,8 +106,11 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 {
                     tabbed = (TabLayout)child;
 
-                    //タブ選択時のイベントを登録
-                    tabbed.TabSelected += (sender, args) => { ChangeIconColor(tabbed); };
+                    //タブ選択時のイベントを登録(最初のレイアウト時のみ)
+                    if (!initialDisplayFlg)
+                    {
+                        tabbed.TabSelected += (sender, args) => { ChangeIconColor(tabbed); };
+                    }
                 }
                 else if (child is ViewPager)
                 {
@@ -132,6 +139,15 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             }
 
             return null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.Element is KoukoukouzaSakuttoStudy.Views.Extensions.ExTabbedPage exTabbedPage)
+            {
+                exTabbedPage.SetAnimationAbleDelegate -= SetAnimationAble;
+            }
+            base.Dispose(disposing);
         }
 
         private void SetAnimationAble(bool animationAble)

@@ -115,7 +115,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                         }
                     }
                 }
-                else
+                else if (larkAbsX < 100.0f && larkResult > 100.0f)
                 {
                     if (Y1 > Y2)
                     {

@@ -17,7 +17,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
     public class ExWebChromeClient : WebChromeClient
     {
         /// <summary>
-        /// Static, so every instance uses the first activity registered through SetTargetActivity.
+        /// Static, so every instance uses the live activity registered through SetTargetActivity.
         /// </summary>
         private static Android.App.Activity targetActivity;
 
@@ -81,8 +81,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         
         public static void SetTargetActivity(Android.App.Activity activity)
         {
-            // First caller wins; later activities are ignored for the rest of the process.
-            if (targetActivity != null)
+            // First caller wins while it lives; a finished or destroyed activity is replaced.
+            if (targetActivity != null && !targetActivity.IsFinishing && !targetActivity.IsDestroyed)
                 return;
 
             targetActivity = activity;

@@ -157,6 +157,12 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 errorCode = error.ErrorCode.ToString();
             }
 
+            // A failed image or script is not an error of the page.
+            if (request != null && !request.IsForMainFrame)
+            {
+                return;
+            }
+
             var skstWebview = ((ExWebViewRenderer)ExWebViewRenderer)?.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView;
             skstWebview?.TriggerWebError(request?.Url.ToString(), errorCode, error?.Description);
         }
@@ -165,7 +171,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         {
             if (errorResponse != null)
             {
-                if (errorResponse.StatusCode >= 400 && errorResponse.StatusCode <= 599)
+                // Only the page itself counts; a missing icon or script is not a server error of the page.
+                if (errorResponse.StatusCode >= 400 && errorResponse.StatusCode <= 599 && (request == null || request.IsForMainFrame))
                 {
 
                     var skstWebview = ((ExWebViewRenderer)ExWebViewRenderer)?.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView;
@@ -214,7 +221,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         public static void SetTargetActivity(Activity act)
         {
-            if (targetActivity != null)
+            // A finished or destroyed activity is replaced by the new one.
+            if (targetActivity != null && !targetActivity.IsFinishing && !targetActivity.IsDestroyed)
             {
                 return;
             }

@@ -139,7 +139,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
             if (!string.IsNullOrEmpty(param))
             {
-                param = param.Replace("\\", @"\\").Replace("'", @"\'");
+                param = param.Replace("\\", @"\\").Replace("'", @"\'").Replace("\n", @"\n").Replace("\r", @"\r");
             }
 
             Device.BeginInvokeOnMainThread(() =>
@@ -338,7 +338,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
                     if (requestCookie.Secure)
                     {
-                        stringCookieBuilder.Append("; true");
+                        stringCookieBuilder.Append("; secure");
                     }
 
                     // 既存のCookie取得を削減するためキャッシュ

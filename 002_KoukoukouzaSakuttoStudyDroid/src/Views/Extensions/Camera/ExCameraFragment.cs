@@ -95,6 +95,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions.Camera
             {
                 if (cameraExecutor != null)
                 {
+                    cameraExecutor.Shutdown();
                     cameraExecutor.Dispose();
                     cameraExecutor = null;
                 }
@@ -130,6 +131,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions.Camera
                 }
                 if (shutterSound != null)
                 {
+                    shutterSound.Release();
                     shutterSound.Dispose();
                     shutterSound = null;
                 }
@@ -320,8 +322,9 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions.Camera
 
         public override void OnCaptureSuccess(IImageProxy image)
         {
-            base.OnCaptureSuccess(image);
             onCaptureSuccessDelegate?.Invoke(image);
+            // The base closes the image, so it runs after the delegate has read it.
+            base.OnCaptureSuccess(image);
         }
         public override void OnError(ImageCaptureException exception)
         {
