@@ -83,7 +83,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             {
                 if (cameraFragment != null)
                 {
-                    // The Ready handler is removed before removing, so a late ready signal cannot
+                    // The Ready handler is removed before the fragment is, so a late ready signal cannot
                     // reach a disposed fragment.
                     cameraFragment.Ready -= OnCameraFragmentReady;
 
