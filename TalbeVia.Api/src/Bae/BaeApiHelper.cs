@@ -65,7 +65,7 @@ namespace TalbeVia.Api.Bae
         {
             if (requestList.Count < 1)
             {
-                return BelraToResult<List<string>>.GetErrorResult(BaseURL, new ArgumentException("リクエストが追加されておりません。"), 99);
+                return BelraToResult<List<string>>.GetErrorResult(BaseURL, new ArgumentException("リクエストが追加されておりません。"), BelraToErrorType.Fatal);
             }
 
             //APIヘッダーをセットする
@@ -101,7 +101,7 @@ namespace TalbeVia.Api.Bae
                 }
                 catch (Exception ex)
                 {
-                    return BelraToResult<List<string>>.GetErrorResult(BaseURL, ex, 99);
+                    return BelraToResult<List<string>>.GetErrorResult(BaseURL, ex, BelraToErrorType.Fatal);
                 }
             }
             else
@@ -155,13 +155,13 @@ namespace TalbeVia.Api.Bae
                 if(!string.IsNullOrEmpty(result.Message))
                 {
                     //BAEメンテナンス
-                    return BelraToResult<T>.GetErrorResult(baseResult.Url, new Exception(result.Message), 3, result);
+                    return BelraToResult<T>.GetErrorResult(baseResult.Url, new Exception(result.Message), BelraToErrorType.Maintenance, result);
                 }
                 return BelraToResult<T>.GetSuccessResult(baseResult.Url, result);
             }
             catch(Exception ex)
             {
-                return BelraToResult<T>.GetErrorResult(baseResult.Url, ex, 99);
+                return BelraToResult<T>.GetErrorResult(baseResult.Url, ex, BelraToErrorType.Fatal);
             }
         }
 
@@ -194,7 +194,7 @@ namespace TalbeVia.Api.Bae
                     if(!string.IsNullOrEmpty(result.Message))
                     {
                         //BAEメンテナンス
-                        return BelraToResult<List<T>>.GetErrorResult(baseResult.Url, new Exception(result.Message), 3, new List<T>() { result});
+                        return BelraToResult<List<T>>.GetErrorResult(baseResult.Url, new Exception(result.Message), BelraToErrorType.Maintenance, new List<T>() { result});
                     }
                     resultList.Add(result);
                 }
@@ -202,7 +202,7 @@ namespace TalbeVia.Api.Bae
             }
             catch (Exception ex)
             {
-                return BelraToResult<List<T>>.GetErrorResult(baseResult.Url, ex, 99);
+                return BelraToResult<List<T>>.GetErrorResult(baseResult.Url, ex, BelraToErrorType.Fatal);
             }
         }
 

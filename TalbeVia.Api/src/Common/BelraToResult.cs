@@ -29,7 +29,7 @@ namespace TalbeVia.Api.Common
         {
             return new BelraToResult<T>
             {
-                Status = "1",
+                Status = BelraToResultStatus.Success,
                 Url = url,
                 StatusCode = HttpStatusCode.OK,
                 Data =data
@@ -40,7 +40,7 @@ namespace TalbeVia.Api.Common
         {
             return new BelraToResult<T>
             {
-                Status = "1",
+                Status = BelraToResultStatus.Success,
                 Url = url,
                 StatusCode = statusCode,
                 Data =data
@@ -54,7 +54,7 @@ namespace TalbeVia.Api.Common
         {
             return new BelraToResult<T>
             {
-                Status = "0",
+                Status = BelraToResultStatus.Failure,
                 Url=url,
                 Data = data,
                 StatusCode = HttpStatusCode.OK,
@@ -67,7 +67,7 @@ namespace TalbeVia.Api.Common
         {
             return new BelraToResult<T>
             {
-                Status = "0",
+                Status = BelraToResultStatus.Failure,
                 Url = url,
                 Data = data,
                 StatusCode = statusCode,
@@ -82,7 +82,7 @@ namespace TalbeVia.Api.Common
         /// </summary>
         public bool IsSuccess()
         {
-            return this.Status == "1";
+            return this.Status == BelraToResultStatus.Success;
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace TalbeVia.Api.Common
             // attempting a request.
             if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
             {
-                return BelraToResult<T>.GetErrorResult(url, null, 1);
+                return BelraToResult<T>.GetErrorResult(url, null, BelraToErrorType.NetworkConnection);
             }
 
             try
@@ -73,7 +73,7 @@ namespace TalbeVia.Api.Common
                 Base.HttpClientResponse response = await client.GetUTF8StringAsync(url);
                 if (!response.IsSuccess)
                 {
-                    return BelraToResult<T>.GetErrorResult(url, response.StatusCode, null, 2);
+                    return BelraToResult<T>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest);
                 }
 
                 T data = JsonConvert.DeserializeObject<T>(response.ContentString);
@@ -82,7 +82,7 @@ namespace TalbeVia.Api.Common
             }
             catch (Exception e)
             {
-                return BelraToResult<T>.GetErrorResult(url, e, 99);
+                return BelraToResult<T>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
 
@@ -96,7 +96,7 @@ namespace TalbeVia.Api.Common
         {
             if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
             {
-                return BelraToResult<T>.GetErrorResult(url, null, 1);
+                return BelraToResult<T>.GetErrorResult(url, null, BelraToErrorType.NetworkConnection);
             }
 
             try
@@ -111,7 +111,7 @@ namespace TalbeVia.Api.Common
 
                 if (!response.IsSuccess)
                 {
-                    return BelraToResult<T>.GetErrorResult(url, response.StatusCode, null, 2);
+                    return BelraToResult<T>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest);
                 }
 
                 // The reader and string reader are never disposed; they hold only in-memory text.
@@ -121,7 +121,7 @@ namespace TalbeVia.Api.Common
             }
             catch (Exception e)
             {
-                return BelraToResult<T>.GetErrorResult(url, e, 99);
+                return BelraToResult<T>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
 
@@ -135,7 +135,7 @@ namespace TalbeVia.Api.Common
         {
             if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
             {
-                return BelraToResult<string>.GetErrorResult(url, null, 1);
+                return BelraToResult<string>.GetErrorResult(url, null, BelraToErrorType.NetworkConnection);
             }
 
             // リクエストの情報をJson経由でDictionary型に変換
@@ -150,14 +150,14 @@ namespace TalbeVia.Api.Common
                 Base.HttpClientResponse response = await client.PostFormAsync(url, requestParam);
                 if (!response.IsSuccess)
                 {
-                    return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, 2);
+                    return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest);
                 }
 
                 return BelraToResult<string>.GetSuccessResult(url, response.StatusCode, response.ContentString);
             }
             catch (Exception e)
             {
-                return BelraToResult<string>.GetErrorResult(url, e, 99);
+                return BelraToResult<string>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
 
@@ -171,7 +171,7 @@ namespace TalbeVia.Api.Common
         {
             if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
             {
-                return BelraToResult<string>.GetErrorResult(url, null, 1);
+                return BelraToResult<string>.GetErrorResult(url, null, BelraToErrorType.NetworkConnection);
             }
 
             try
@@ -184,11 +184,11 @@ namespace TalbeVia.Api.Common
                 {
                     if (getErrorContent)
                     {
-                        return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, 2, response.ContentString);
+                        return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest, response.ContentString);
                     }
                     else
                     {
-                        return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, 2);
+                        return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest);
                     }
                 }
 
@@ -196,7 +196,7 @@ namespace TalbeVia.Api.Common
             }
             catch (Exception e)
             {
-                return BelraToResult<string>.GetErrorResult(url, e, 99);
+                return BelraToResult<string>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
 
         }
@@ -211,7 +211,7 @@ namespace TalbeVia.Api.Common
         {
             if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
             {
-                return BelraToResult<string>.GetErrorResult(url, null, 1);
+                return BelraToResult<string>.GetErrorResult(url, null, BelraToErrorType.NetworkConnection);
             }
 
             try
@@ -222,7 +222,7 @@ namespace TalbeVia.Api.Common
                 Base.HttpClientResponse response = await client.GetUTF8StringAsync(url);
                 if (!response.IsSuccess)
                 {
-                    return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, 2);
+                    return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest);
                 }
 
                 // Returns the body text, which may be empty, with the status always reported as
@@ -231,7 +231,7 @@ namespace TalbeVia.Api.Common
             }
             catch (Exception e)
             {
-                return BelraToResult<string>.GetErrorResult(url, e, 99);
+                return BelraToResult<string>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
 
@@ -245,7 +245,7 @@ namespace TalbeVia.Api.Common
         {
             if (!System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
             {
-                return BelraToResult<string>.GetErrorResult(url, null, 1);
+                return BelraToResult<string>.GetErrorResult(url, null, BelraToErrorType.NetworkConnection);
             }
 
             try
@@ -256,14 +256,14 @@ namespace TalbeVia.Api.Common
                 Base.HttpClientResponse response = await client.GetStreamAsync(url, callback);
                 if (!response.IsSuccess)
                 {
-                    return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, 2);
+                    return BelraToResult<string>.GetErrorResult(url, response.StatusCode, null, BelraToErrorType.HttpRequest);
                 }
 
                 return BelraToResult<string>.GetSuccessResult(url, string.Empty);
             }
             catch (Exception e)
             {
-                return BelraToResult<string>.GetErrorResult(url, e, 99);
+                return BelraToResult<string>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
 

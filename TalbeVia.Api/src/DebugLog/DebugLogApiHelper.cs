@@ -37,7 +37,7 @@ namespace TalbeVia.Api.DebugLog
             {
                 // Rejected before any network check, so a missing member ID always gives error
                 // type 99.
-                return BelraToResult<DebugLogResponse>.GetErrorResult(url, new ArgumentException("パラメータの形式が不正です。"), 99);
+                return BelraToResult<DebugLogResponse>.GetErrorResult(url, new ArgumentException("パラメータの形式が不正です。"), BelraToErrorType.Fatal);
             }
 
             // JsonConvert writes null fields as JSON null, so an unset tag or message is still
@@ -58,7 +58,7 @@ namespace TalbeVia.Api.DebugLog
             }
             catch (Exception e)
             {
-                return BelraToResult<DebugLogResponse>.GetErrorResult(url, e, 99);
+                return BelraToResult<DebugLogResponse>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
     }

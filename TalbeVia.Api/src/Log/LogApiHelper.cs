@@ -53,7 +53,7 @@ namespace TalbeVia.Api.Log
             {
                 // Error type 99 marks a local failure here, distinct from 1 for no network and 2
                 // for an HTTP error status.
-                return BelraToResult<LogApiResponse>.GetErrorResult(this.BaseURL, e, 99);
+                return BelraToResult<LogApiResponse>.GetErrorResult(this.BaseURL, e, BelraToErrorType.Fatal);
             }
         }
 
@@ -82,7 +82,7 @@ namespace TalbeVia.Api.Log
             }
             catch (System.Exception e)
             {
-                return BelraToResult<List<LogApiResponse>>.GetErrorResult(this.BaseURL, e, 99);
+                return BelraToResult<List<LogApiResponse>>.GetErrorResult(this.BaseURL, e, BelraToErrorType.Fatal);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace TalbeVia.Api.OnlineArchive
             {
                 // A null request is turned into an error result with code 99 before any network
                 // call.
-                return BelraToResult<Response.OnlineArchiveCgiResponse>.GetErrorResult(url, new ArgumentException("リクエストが空になっています。"), 99);
+                return BelraToResult<Response.OnlineArchiveCgiResponse>.GetErrorResult(url, new ArgumentException("リクエストが空になっています。"), BelraToErrorType.Fatal);
             }
 			
 			// ヘッダー追加
@@ -57,7 +57,7 @@ namespace TalbeVia.Api.OnlineArchive
             catch (Exception e)
             {
                 // A malformed reply is reported with code 99, the same as a null request.
-                return BelraToResult<Response.OnlineArchiveCgiResponse>.GetErrorResult(url, e, 99);
+                return BelraToResult<Response.OnlineArchiveCgiResponse>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
     }

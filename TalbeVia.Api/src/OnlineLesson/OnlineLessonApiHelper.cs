@@ -32,7 +32,7 @@ namespace TalbeVia.Api.OnlineLesson
             {
                 // The request is rejected locally when the wrapper, the inner parameter or the
                 // member ID is null or empty, so the server never sees a blank member ID.
-                return BelraToResult<Response.OnlineLessonNotificationNoticeResponse>.GetErrorResult(url, new ArgumentException("パラメータの形式が不正です。"), 99);
+                return BelraToResult<Response.OnlineLessonNotificationNoticeResponse>.GetErrorResult(url, new ArgumentException("パラメータの形式が不正です。"), BelraToErrorType.Fatal);
             }
 
             // JSONにしてPOST
@@ -60,7 +60,7 @@ namespace TalbeVia.Api.OnlineLesson
                 catch (Exception e)
                 {
                     // Deserialisation errors share code 99 with the validation failure above.
-                    return BelraToResult<Response.OnlineLessonNotificationNoticeResponse>.GetErrorResult(url, e, 99);
+                    return BelraToResult<Response.OnlineLessonNotificationNoticeResponse>.GetErrorResult(url, e, BelraToErrorType.Fatal);
                 }
             }
         }

@@ -34,7 +34,7 @@ namespace TalbeVia.Api.Self
             {
                 // A null request never reaches the network; the caller gets an error result with
                 // code 99.
-                return BelraToResult<Response.TamamaruSynchroResponse>.GetErrorResult(url, new ArgumentException("リクエストが空になっています。"), 99);
+                return BelraToResult<Response.TamamaruSynchroResponse>.GetErrorResult(url, new ArgumentException("リクエストが空になっています。"), BelraToErrorType.Fatal);
             }
 
             // ヘッダー追加
@@ -66,7 +66,7 @@ namespace TalbeVia.Api.Self
             {
                 // Parse failures are reported with the same code 99 as a null request, so callers
                 // cannot tell them apart by code alone.
-                return BelraToResult<Response.TamamaruSynchroResponse>.GetErrorResult(url, e, 99);
+                return BelraToResult<Response.TamamaruSynchroResponse>.GetErrorResult(url, e, BelraToErrorType.Fatal);
             }
         }
     }
