@@ -26,7 +26,7 @@ namespace KoukoukouzaSakuttoStudy.Models.Common
                     MemberID = memberID,
                     Line = line,
                     AppliID = appliID,
-                    RegistratioID = registrationID,
+                    RegistrationID = registrationID,
                 }
             });
             return result.IsSuccess() && result.Data.Result?.RegRst == CD004ExecResult.Normal;

@@ -27,6 +27,6 @@ namespace TalbeVia.Api.Bae.Request
         /// JSON key.
         /// </summary>
         [Newtonsoft.Json.JsonProperty("registrationID")]
-        public string RegistratioID { get; set; } 
+        public string RegistrationID { get; set; } 
     }
 }
