@@ -62,7 +62,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             builder.SetOngoing(false);
 
             // Notification colour is only supported from Lollipop onward.
-            if (AndroidUtil.HigherThanLolipop())
+            if (AndroidUtil.HigherThanLollipop())
             {
                 builder.SetColor(0xFF3366);
             }

@@ -20,20 +20,20 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
         // A message that carries a notification is shown with its title and body;
         // a message without one is ignored.
-        public override void OnMessageReceived(RemoteMessage p0)
+        public override void OnMessageReceived(RemoteMessage message)
         {
-            var notification = p0.GetNotification();
+            var notification = message.GetNotification();
             if (notification != null)
             {
                 SendNotification(notification.Title, notification.Body);
             }
         }
 
-        public override void OnNewToken(string p0)
+        public override void OnNewToken(string token)
         {
             // Only the base behaviour runs on a new token; the token is not registered with the
             // server here.
-            base.OnNewToken(p0);
+            base.OnNewToken(token);
         }
 
         /// <summary>

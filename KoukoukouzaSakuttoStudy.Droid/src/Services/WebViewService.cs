@@ -14,8 +14,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
         public void DeleteAllCookies()
         {
-            //NOTE: 5.0 Lolipopでしか動かない実装なので、分岐対象とした
-            if (AndroidUtil.HigherThanLolipop())
+            //NOTE: 5.0 Lollipopでしか動かない実装なので、分岐対象とした
+            if (AndroidUtil.HigherThanLollipop())
             {
                 var cookieManager = CookieManager.Instance;
                 // Session and persistent cookies are both removed.

@@ -69,17 +69,17 @@ namespace KoukoukouzaSakuttoStudy.Droid.Common.Utils
         }
 
         /// <summary>
-        /// デバイスがLolipopより上かどうかチェックして返却する
+        /// デバイスがLollipopより上かどうかチェックして返却する
         /// </summary>
-        public static bool HigherThanLolipop()
+        public static bool HigherThanLollipop()
         {
             return Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop;
         }
 
         /// <summary>
-        /// デバイスがMashmallowより上かどうかチェックして返却する
+        /// デバイスがMarshmallowより上かどうかチェックして返却する
         /// </summary>
-        public static bool HigherThanMashmallow()
+        public static bool HigherThanMarshmallow()
         {
             return Build.VERSION.SdkInt >= BuildVersionCodes.M;
         }

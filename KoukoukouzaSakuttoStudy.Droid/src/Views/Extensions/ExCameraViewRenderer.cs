@@ -40,7 +40,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 MessagingCenter.Instance.Unsubscribe<ExCameraView>(e.OldElement, "ExCameraView_Sleep");
                 MessagingCenter.Instance.Unsubscribe<ExCameraView>(e.OldElement, "ExCameraView_TakePhoto");
 
-                DestroyCamerafragment();
+                DestroyCameraFragment();
             }
 
             if (e.NewElement != null)
@@ -55,10 +55,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 MessagingCenter.Instance.Subscribe<ExCameraView>(e.NewElement, "ExCameraView_Sleep", OnSleep);
                 MessagingCenter.Instance.Subscribe<ExCameraView>(e.NewElement, "ExCameraView_TakePhoto", TakePhoto);
 
-                InitCamerafragment();
+                InitCameraFragment();
             }
         }
-        private void InitCamerafragment()
+        private void InitCameraFragment()
         {
             try
             {
@@ -77,7 +77,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 SendError(ex);
             }
         }
-        private void DestroyCamerafragment()
+        private void DestroyCameraFragment()
         {
             try
             {
@@ -201,7 +201,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             {
                 // Done before base disposal, while the view's context can still be read; the
                 // fragment is removed and disposed only once because the field is then null.
-                DestroyCamerafragment();
+                DestroyCameraFragment();
             }
             base.Dispose(disposing);
         }

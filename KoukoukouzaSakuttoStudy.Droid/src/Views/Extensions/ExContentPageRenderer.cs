@@ -19,10 +19,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         {
             // Runs before the base call, so a new background set by this property change is tiled
             // only at the next change.
-            if(Background is BitmapDrawable backgraoundDrawable)
+            if(Background is BitmapDrawable backgroundDrawable)
             {
-                backgraoundDrawable.TileModeX = Shader.TileMode.Repeat;
-                backgraoundDrawable.TileModeY = Shader.TileMode.Repeat;
+                backgroundDrawable.TileModeX = Shader.TileMode.Repeat;
+                backgroundDrawable.TileModeY = Shader.TileMode.Repeat;
             }
 
             base.OnElementPropertyChanged(sender, e);

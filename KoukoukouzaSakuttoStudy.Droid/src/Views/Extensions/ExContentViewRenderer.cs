@@ -39,7 +39,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             base.OnElementPropertyChanged(sender, e);
             // A new drawable replaces the old one for any styling change instead of editing it in
             // place.
-            if (Element is ExtensionsContentView element && IsDrawableProperyChanged(e.PropertyName))
+            if (Element is ExtensionsContentView element && IsDrawablePropertyChanged(e.PropertyName))
             {
                 Drawable oldDrawable = this.Background;
                 this.Background = this.CreateBackgroundDrawable(element);
@@ -159,7 +159,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             return backgroundDrawable;
         }
 
-        private bool IsDrawableProperyChanged(string propertyName)
+        private bool IsDrawablePropertyChanged(string propertyName)
         {
             return
                 VisualElement.BackgroundColorProperty.PropertyName.Equals(propertyName) ||

@@ -102,13 +102,13 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         {
             // The transparent colour is set first, then replaced by a plain rectangle drawable
             // with no border, which removes the underline.
-            using(var og = new GradientDrawable())
+            using(var gradientDrawable = new GradientDrawable())
             {
-                og.SetShape(ShapeType.Rectangle);
-                og.SetColor(element.BackgroundColor.ToAndroid());
+                gradientDrawable.SetShape(ShapeType.Rectangle);
+                gradientDrawable.SetColor(element.BackgroundColor.ToAndroid());
 
                 Control.SetBackgroundColor(global::Android.Graphics.Color.Transparent);
-                Control.Background = og;
+                Control.Background = gradientDrawable;
             }
         }
     }

@@ -40,7 +40,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                     Control.CustomSelectionActionModeCallback = new CustomCallback(element);
 
                     // The insertion menu callback is only set on newer versions that support it.
-                    if(AndroidUtil.HigherThanMashmallow())
+                    if(AndroidUtil.HigherThanMarshmallow())
                     {
                         Control.CustomInsertionActionModeCallback = new CustomCallback(element);
                     }
@@ -102,13 +102,13 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         private void UpdateBackground(VisualElement element)
         {
-            using(var og = new GradientDrawable())
+            using(var gradientDrawable = new GradientDrawable())
             {
-                og.SetShape(ShapeType.Rectangle);
-                og.SetColor(element.BackgroundColor.ToAndroid());
+                gradientDrawable.SetShape(ShapeType.Rectangle);
+                gradientDrawable.SetColor(element.BackgroundColor.ToAndroid());
 
                 Control.SetBackgroundColor(global::Android.Graphics.Color.Transparent);
-                Control.Background = og;
+                Control.Background = gradientDrawable;
             }
         }
 

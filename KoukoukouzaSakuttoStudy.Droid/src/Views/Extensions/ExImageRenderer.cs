@@ -100,23 +100,23 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 X2 = e.GetX();
                 Y2 = e.GetY();
 
-                var larkX = X1 - X2;
-                var larkY = Y1 - Y2;
+                var moveX = X1 - X2;
+                var moveY = Y1 - Y2;
                 // Straight-line length of the stroke, e.g. a 120 by 50 pixel movement gives 130.
-                var larkResult = Math.Sqrt(Math.Pow(larkX, 2) + Math.Pow(larkY, 2));
+                var moveDistance = Math.Sqrt(Math.Pow(moveX, 2) + Math.Pow(moveY, 2));
 
-                var larkAbsX = Math.Abs(larkX);
-                var larkAbsY = Math.Abs(larkY);
+                var moveAbsX = Math.Abs(moveX);
+                var moveAbsY = Math.Abs(moveY);
 
-                if (larkAbsX.Equals(0.0f) && larkAbsY.Equals(0.0f))
+                if (moveAbsX.Equals(0.0f) && moveAbsY.Equals(0.0f))
                 {
                     return base.OnTouchEvent(e);
                 }
 
                 //  X or Y which is longer
-                if (larkAbsX > larkAbsY)
+                if (moveAbsX > moveAbsY)
                 {
-                    if(larkAbsY < 100.0f && larkResult > 100.0f)
+                    if(moveAbsY < 100.0f && moveDistance > 100.0f)
                     {
                         if(X1 > X2)
                         {
@@ -128,7 +128,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                         }
                     }
                 }
-                else if (larkAbsX < 100.0f && larkResult > 100.0f)
+                else if (moveAbsX < 100.0f && moveDistance > 100.0f)
                 {
                     if(Y1 > Y2)
                     {

@@ -44,7 +44,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             {
                 // The drawable is rebuilt as a whole on any look-related property change, and the
                 // old one is disposed only after the new one is set.
-                if (IsDrawableProperyChanged(e.PropertyName))
+                if (IsDrawablePropertyChanged(e.PropertyName))
                 {
                     var oldBackground = Background;
                     Background = CreateBackgroundDrawable(element);
@@ -134,30 +134,30 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         private GradientDrawable CreateBackgroundDrawable(ExStackLayout element)
         {
             var density = AndroidUtil.GetDeviceDensity(Context);
-            var og = new GradientDrawable();
-            og.SetShape(ShapeType.Rectangle);
+            var gradientDrawable = new GradientDrawable();
+            gradientDrawable.SetShape(ShapeType.Rectangle);
 
             // Border
             if (element.BorderWidth > 0 && element.BorderColor.A > 0)
             {
-                og.SetStroke((int)(element.BorderWidth * density), element.BorderColor.ToAndroid());
+                gradientDrawable.SetStroke((int)(element.BorderWidth * density), element.BorderColor.ToAndroid());
             }
 
             // Corner Radius
             if (element.CornerRadius > 0)
             {
-                og.SetCornerRadius((float)(element.CornerRadius * density));
+                gradientDrawable.SetCornerRadius((float)(element.CornerRadius * density));
             }
 
             // BackgroundColor
             if (!element.IsGradientEnabled)
             {
-                og.SetColor(element.BackgroundColor.ToAndroid());
-                return og;
+                gradientDrawable.SetColor(element.BackgroundColor.ToAndroid());
+                return gradientDrawable;
             }
 
             // Gradient
-            og.SetColors(new int[]
+            gradientDrawable.SetColors(new int[]
             {
                 element.GradientStartColor.ToAndroid(),
                 element.GradientEndColor.ToAndroid()
@@ -167,18 +167,18 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             switch (element.GradientOrientation)
             {
                 case GradientOrientation.TopBottom:
-                    og.SetOrientation(GradientDrawable.Orientation.TopBottom);
+                    gradientDrawable.SetOrientation(GradientDrawable.Orientation.TopBottom);
                     break;
 
                 case GradientOrientation.LeftRight:
-                    og.SetOrientation(GradientDrawable.Orientation.LeftRight);
+                    gradientDrawable.SetOrientation(GradientDrawable.Orientation.LeftRight);
                     break;
             }
 
-            return og;
+            return gradientDrawable;
         }
 
-        private bool IsDrawableProperyChanged(string propertyName)
+        private bool IsDrawablePropertyChanged(string propertyName)
             => VisualElement.BackgroundColorProperty.PropertyName.Equals(propertyName)
                 || ExStackLayout.CornerRadiusProperty.PropertyName.Equals(propertyName)
                 || ExStackLayout.BorderColorProperty.PropertyName.Equals(propertyName)

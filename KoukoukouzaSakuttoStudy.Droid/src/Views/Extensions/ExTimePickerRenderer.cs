@@ -22,9 +22,9 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
             if (e.NewElement != null)
             {
-                if (e.NewElement is ExTimePicker entry)
+                if (e.NewElement is ExTimePicker timePicker)
                 {
-                    SetupNewElement(entry);
+                    SetupNewElement(timePicker);
                 }
             }
 

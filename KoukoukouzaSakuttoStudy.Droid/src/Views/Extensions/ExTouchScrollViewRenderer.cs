@@ -59,17 +59,17 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 var moveX = X1 - X2;
                 var moveY = Y1 - Y2;
 
-                var larkAbsX = Math.Abs(moveX);
-                var larkAbsY = Math.Abs(moveY);
+                var moveAbsX = Math.Abs(moveX);
+                var moveAbsY = Math.Abs(moveY);
 
-                if (larkAbsX.Equals(0.0f) && larkAbsY.Equals(0.0f))
+                if (moveAbsX.Equals(0.0f) && moveAbsY.Equals(0.0f))
                 {
                     return true;
                 }
 
                 // Every Move reports a direction measured from the press point, so a single drag
                 // raises many events.
-                if(larkAbsX > larkAbsY)
+                if(moveAbsX > moveAbsY)
                 {
                     ExScrollView.RaiseSwipeMoveHorizontal(X2, Y2);
                 }
@@ -88,22 +88,22 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 X2 = ev.GetX();
                 Y2 = ev.GetY();
 
-                var larkX = X1 - X2;
-                var larkY = Y1 - Y2;
-                var larkResult = Math.Sqrt(Math.Pow(larkX, 2) + Math.Pow(larkY, 2));
+                var moveX = X1 - X2;
+                var moveY = Y1 - Y2;
+                var moveDistance = Math.Sqrt(Math.Pow(moveX, 2) + Math.Pow(moveY, 2));
 
-                var larkAbsX = Math.Abs(larkX);
-                var larkAbsY = Math.Abs(larkY);
+                var moveAbsX = Math.Abs(moveX);
+                var moveAbsY = Math.Abs(moveY);
 
-                if (larkAbsX.Equals(0.0f) && larkAbsY.Equals(0.0f))
+                if (moveAbsX.Equals(0.0f) && moveAbsY.Equals(0.0f))
                 {
                     return base.OnTouchEvent(ev);
                 }
 
                 //  X or Y which is longer
-                if (larkAbsX > larkAbsY)
+                if (moveAbsX > moveAbsY)
                 {
-                    if (larkAbsY < 100.0f && larkResult > 100.0f)
+                    if (moveAbsY < 100.0f && moveDistance > 100.0f)
                     {
                         if (X1 > X2)
                         {
@@ -115,7 +115,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                         }
                     }
                 }
-                else if (larkAbsX < 100.0f && larkResult > 100.0f)
+                else if (moveAbsX < 100.0f && moveDistance > 100.0f)
                 {
                     if (Y1 > Y2)
                     {

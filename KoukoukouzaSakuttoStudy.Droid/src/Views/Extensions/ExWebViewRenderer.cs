@@ -73,7 +73,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                     base.Control.Settings.UserAgentString += " sakusuta";
 
                 // Cookie破棄イベントを登録
-                if (AndroidUtil.HigherThanLolipop())
+                if (AndroidUtil.HigherThanLollipop())
                 {
                     skstWebview.CookieChanged += ReBuiltInCookie;
                     skstWebview.RequestSKSTReload += OnRequestedReload;
@@ -299,7 +299,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         [Obsolete]
         public void DeleteAllCookies()
         {
-            if (AndroidUtil.HigherThanLolipop() && cookieManager.HasCookies)
+            if (AndroidUtil.HigherThanLollipop() && cookieManager.HasCookies)
             {
                 base.Control.ClearCache(true);
                 cookieManager.RemoveAllCookies(null);
@@ -309,7 +309,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         private void SetSharedCookies()
         {
-            if (AndroidUtil.HigherThanLolipop())
+            if (AndroidUtil.HigherThanLollipop())
             {
                 cookieManager.SetAcceptCookie(true);
                 cookieManager.RemoveExpiredCookie();
@@ -356,10 +356,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         private bool CheckRequiredUpdateCookie()
         {
-            var oldMemberInfoCooie = cookieManager.GetCookie($".zenvilia.ne.jp");
+            var oldMemberInfoCookie = cookieManager.GetCookie($".zenvilia.ne.jp");
 
             // アプリ起動中に「.zenvilia.ne.jp」にmember_info cookieが存在するケース (2020年5月の対応で正常系として処理する)
-            if (oldMemberInfoCooie != null && oldMemberInfoCooie.Contains("_member_info")
+            if (oldMemberInfoCookie != null && oldMemberInfoCookie.Contains("_member_info")
                                            && !CookieUtil.CheckChangedCookieValue())
                 return false;
 

@@ -281,15 +281,15 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions.Camera
         /// </summary>
         private byte[] ToByteArray(IImageProxy proxy)
         {
-            var b = proxy.Image.ToByteArray().ToBitmap();
+            var bitmap = proxy.Image.ToByteArray().ToBitmap();
 
             // 回転の処理
             if (proxy.ImageInfo.RotationDegrees != 0)
             {
-                b = b.RotateBitmap(proxy.ImageInfo.RotationDegrees);
+                bitmap = bitmap.RotateBitmap(proxy.ImageInfo.RotationDegrees);
             }
 
-            return b.ToByteArray(Android.Graphics.Bitmap.CompressFormat.Jpeg, 100);
+            return bitmap.ToByteArray(Android.Graphics.Bitmap.CompressFormat.Jpeg, 100);
         }
     }
 
