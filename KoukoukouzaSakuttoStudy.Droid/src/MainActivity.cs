@@ -124,8 +124,7 @@ namespace KoukoukouzaSakuttoStudy.Droid
             base.OnResume();
             Xamarin.Essentials.Platform.OnResume(this);
 
-            var activity = this;
-            Intent intent = activity.Intent;
+            Intent intent = this.Intent;
             // Only link launches are handled here; the intent is replaced afterwards so a later
             // resume does not process the same link again.
             if (Intent.ActionView.Equals(intent.Action))
@@ -133,7 +132,7 @@ namespace KoukoukouzaSakuttoStudy.Droid
                 IntentProcessor(intent, false);
                 // The replacement intent has no action, so the check above is false on every
                 // following resume until a new intent arrives.
-                activity.Intent = new Android.Content.Intent();
+                this.Intent = new Android.Content.Intent();
             }
         }
 

@@ -21,7 +21,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
             //サイレントモード時に音がならない問題の考慮
             var audioManager = (AudioManager)Application.Context.GetSystemService(Context.AudioService);
-            if (RingerMode.Normal == (RingerMode)audioManager.RingerMode)
+            if (RingerMode.Normal == audioManager.RingerMode)
             {
                 var volume = audioManager.GetStreamVolume(Stream.Music);
                 mediaPlayer.SetVolume(volume, volume);
@@ -41,7 +41,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
             //サイレントモード時に音がならない問題の考慮
             var audioManager = (AudioManager)Application.Context.GetSystemService(Context.AudioService);
-            if (RingerMode.Normal == (RingerMode)audioManager.RingerMode)
+            if (RingerMode.Normal == audioManager.RingerMode)
             {
                 var volume = audioManager.GetStreamVolume(Stream.Music);
                 mediaPlayer.SetVolume(volume, volume);

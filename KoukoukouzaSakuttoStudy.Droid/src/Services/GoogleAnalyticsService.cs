@@ -38,8 +38,6 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             {
                 return;
             }
-            var analytics = GetInstance.Analytics;
-
             var paramsBundle = new Bundle();
 
             // Only string and int values are sent; values of any other type, such as long or bool,
@@ -55,7 +53,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
                     paramsBundle.PutInt(param.Key, (int)param.Value);
                 }
             }
-            analytics.LogEvent(eventName, paramsBundle);
+            GetInstance.Analytics.LogEvent(eventName, paramsBundle);
         }
 
         /// <summary>
@@ -66,8 +64,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
         public void SendUserProperty(string key, string value)
         {
             // This throws if Analytics has not been set on the shared instance.
-            var firebaseAnalytics = GetInstance.Analytics  ;
-            firebaseAnalytics.SetUserProperty(key, value);
+            GetInstance.Analytics.SetUserProperty(key, value);
         }
     }
 }

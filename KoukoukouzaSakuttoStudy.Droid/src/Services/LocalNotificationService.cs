@@ -60,11 +60,11 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             switch (interval)
             {
                 case "7":
-                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), (long)AlarmManager.IntervalDay * 7, pendingIntent);
+                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), AlarmManager.IntervalDay * 7, pendingIntent);
 
                     break;
                 case "1":
-                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), (long)AlarmManager.IntervalDay, pendingIntent);
+                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), AlarmManager.IntervalDay, pendingIntent);
                     break;
                 default:
                     alarmManager.SetExact(AlarmType.RtcWakeup, GetScheduledCalendar(date), pendingIntent);
@@ -88,11 +88,11 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             switch (interval)
             {
                 case "7":
-                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), (long)AlarmManager.IntervalDay * 7, pendingIntent);
+                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), AlarmManager.IntervalDay * 7, pendingIntent);
 
                     break;
                 case "1":
-                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), (long)AlarmManager.IntervalDay, pendingIntent);
+                    alarmManager.SetRepeating(AlarmType.RtcWakeup, GetScheduledCalendar(date), AlarmManager.IntervalDay, pendingIntent);
                     break;
                 default:
                     alarmManager.SetExact(AlarmType.RtcWakeup, GetScheduledCalendar(date), pendingIntent);

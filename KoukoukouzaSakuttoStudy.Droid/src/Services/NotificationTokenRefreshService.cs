@@ -18,8 +18,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
         // no member is logged in.
         public override void OnTokenRefresh()
         {
-            RemoteNotificationService notificationservice = new RemoteNotificationService();
-            notificationservice.Regist();
+            new RemoteNotificationService().Regist();
         }
     }
 }

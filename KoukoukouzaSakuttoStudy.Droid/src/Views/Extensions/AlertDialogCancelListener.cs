@@ -11,7 +11,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
     public class AlertDialogCancelListener : Java.Lang.Object, IDialogInterfaceOnCancelListener
     {
         [global::System.WeakAttribute]
-        private Action<global::Android.Content.IDialogInterface> onCancel;
+        private Action<IDialogInterface> onCancel;
 
         public AlertDialogCancelListener(Action<IDialogInterface> action)
         {

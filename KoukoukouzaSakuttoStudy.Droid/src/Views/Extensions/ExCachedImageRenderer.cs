@@ -4,8 +4,8 @@ using Android.Graphics;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-using ExtensionsCachedImage = FFImageLoading.Forms.CachedImage;
-using ExtensionsCachedImageRenderer = FFImageLoading.Forms.Platform.CachedImageRenderer;
+using FFImageLoading.Forms;
+using FFImageLoading.Forms.Platform;
 
 [assembly: Xamarin.Forms.ExportRenderer(typeof(FFImageLoading.Forms.CachedImage), typeof(KoukoukouzaSakuttoStudy.Droid.Views.Extensions.ExCachedImageRenderer))]
 
@@ -15,7 +15,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
     /// Passes every call straight to the FFImageLoading renderer; the overrides only mark where
     /// custom drawing could hook in.
     /// </summary>
-    public class ExCachedImageRenderer : ExtensionsCachedImageRenderer
+    public class ExCachedImageRenderer : CachedImageRenderer
     {
         public ExCachedImageRenderer(Context context) : base(context)
         {
@@ -26,7 +26,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             base.Draw(canvas);
         }
 
-        protected override void OnElementChanged(ElementChangedEventArgs<ExtensionsCachedImage> e)
+        protected override void OnElementChanged(ElementChangedEventArgs<CachedImage> e)
         {
             base.OnElementChanged(e);
         }

@@ -161,13 +161,13 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                     menu.RemoveItem(global::Android.Resource.Id.Cut);
                     menu.RemoveItem(global::Android.Resource.Id.Copy);
                     menu.RemoveItem(global::Android.Resource.Id.Paste);
-                    menu.RemoveItem(16908337);
+                    menu.RemoveItem(global::Android.Resource.Id.PasteAsPlainText);
                 }
 
                 if(!ParentElement.AllowAutoFill)
                 {
                     // Remove menu items for auto fill functions when ExEntry is not operable
-                    menu.RemoveItem(16908355);
+                    menu.RemoveItem(global::Android.Resource.Id.Autofill);
                 }
             }
 

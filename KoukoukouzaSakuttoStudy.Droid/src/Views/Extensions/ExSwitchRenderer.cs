@@ -30,11 +30,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 var customSwitch = (ExSwitch)Element;
                 if (null != customSwitch)
                 {
-                    var onBackgroundColorEx = customSwitch.OnColor;
-                    onColor = new Color((int)onBackgroundColorEx.ToAndroid());
-
-                    var offBackgroundColorEx = customSwitch.OffColor;
-                    offColor = new Color((int)offBackgroundColorEx.ToAndroid());
+                    onColor = customSwitch.OnColor.ToAndroid();
+                    offColor = customSwitch.OffColor.ToAndroid();
                 }
 
                 if (Control.Checked)

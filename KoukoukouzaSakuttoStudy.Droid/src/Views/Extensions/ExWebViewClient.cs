@@ -94,7 +94,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 {
                     view.StopLoading();
                     ExWebViewRenderer.UpdateSKSTCanGoBackForward(false);
-                    skstWebview.SendBrowserOpened(url); ;
+                    skstWebview.SendBrowserOpened(url);
                     return true;
                 }
                 else
@@ -153,7 +153,6 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             var errorCode = string.Empty;
             if (error != null)
             {
-                var code = error.ErrorCode;
                 errorCode = error.ErrorCode.ToString();
             }
 
@@ -163,7 +162,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 return;
             }
 
-            var skstWebview = ((ExWebViewRenderer)ExWebViewRenderer)?.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView;
+            var skstWebview = ExWebViewRenderer?.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView;
             skstWebview?.TriggerWebError(request?.Url.ToString(), errorCode, error?.Description);
         }
 
@@ -175,7 +174,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 if (errorResponse.StatusCode >= 400 && errorResponse.StatusCode <= 599 && (request == null || request.IsForMainFrame))
                 {
 
-                    var skstWebview = ((ExWebViewRenderer)ExWebViewRenderer)?.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView;
+                    var skstWebview = ExWebViewRenderer?.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView;
                     skstWebview?.TriggerServerError(request?.Url?.ToString(), errorResponse.StatusCode.ToString());
                 }
             }
@@ -208,7 +207,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             }
         ".Replace("device-width", viewportChange.Width);
 
-                if ((int)Build.VERSION.SdkInt >= 19)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
                 {
                     view?.EvaluateJavascript(script, null);
                 }

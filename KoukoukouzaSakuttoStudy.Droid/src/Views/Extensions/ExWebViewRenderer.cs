@@ -123,8 +123,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         // WebViewの呼び出し元にメッセージを送る
         [Java.Interop.Export]
-        [
-        JavascriptInterface]
+        [JavascriptInterface]
         public void SKSTJsMessageHandler(string value)
         {
             var skstWebview = (base.Element as KoukoukouzaSakuttoStudy.Views.Extensions.ExWebView);
@@ -215,7 +214,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
             if (newHeight >= 0)
             {
-                Device.BeginInvokeOnMainThread(() => base.Element.Layout(new Rectangle(base.Element.X, base.Element.Y, base.Element.Width, (double)newHeight)));
+                Device.BeginInvokeOnMainThread(() => base.Element.Layout(new Rectangle(base.Element.X, base.Element.Y, base.Element.Width, newHeight)));
             }
         }
 
@@ -231,7 +230,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             if (base.Element != null && isKeyboardVisible)
             {
                 isKeyboardVisible = false;
-                Device.BeginInvokeOnMainThread(() => base.Element.Layout(new Rectangle(base.Element.X, base.Element.Y, base.Element.Width, (double)(int)elementNormalHeight)));
+                Device.BeginInvokeOnMainThread(() => base.Element.Layout(new Rectangle(base.Element.X, base.Element.Y, base.Element.Width, (int)elementNormalHeight)));
             }
         }
 
@@ -356,7 +355,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
 
         private bool CheckRequiredUpdateCookie()
         {
-            var oldMemberInfoCookie = cookieManager.GetCookie($".zenvilia.ne.jp");
+            var oldMemberInfoCookie = cookieManager.GetCookie(".zenvilia.ne.jp");
 
             // アプリ起動中に「.zenvilia.ne.jp」にmember_info cookieが存在するケース (2020年5月の対応で正常系として処理する)
             if (oldMemberInfoCookie != null && oldMemberInfoCookie.Contains("_member_info")
@@ -372,7 +371,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         /// <returns></returns>
         public bool ExistAuthCookie()
         {
-            var oldCookie = cookieManager.GetCookie($".zenvilia.ne.jp");
+            var oldCookie = cookieManager.GetCookie(".zenvilia.ne.jp");
             if (oldCookie != null)
             {
                 if ((oldCookie.Contains("fnssso_http_key") || oldCookie.Contains("fnssso_https_key")))
@@ -398,10 +397,10 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
             if (base.Control != null)
             {
                 base.Control.StopLoading();
-                ((Android.Views.View)base.Control).ClearAnimation();
+                base.Control.ClearAnimation();
                 base.Control.LoadUrl("about:blank");
                 base.Control.ClearFormData();
-                ((ViewGroup)base.Control).ClearDisappearingChildren();
+                base.Control.ClearDisappearingChildren();
                 base.Control.SetWebViewClient(null);
                 base.Control.SetWebChromeClient(null);
                 base.Control.ClearCache(true);
