@@ -12,7 +12,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.DebugTools
         /// <summary>
         /// 雑貨、例外をログとして送る
         /// </summary>
-        /// <param name="e">Exoceptionクラス</param>
+        /// <param name="e">Exceptionクラス</param>
         /// <param name="prop">プロパティ</param>
         public void SendError(System.Exception e, Dictionary<string, string> prop = null)
         {

@@ -17,7 +17,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
         public async Task<MediaFile> TakePhoto(bool saveToAlbum = false)
         {
-            // カメラを起動してMedisFileを返す。
+            // カメラを起動してMediaFileを返す。
             var opts = new StoreCameraMediaOptions()
             {
                 MaxWidthHeight = this.PhotoMaxWidthHeight,

@@ -68,7 +68,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
                 // The renderer and the control now share the same params instance.
                 this.Control.LayoutParameters = margin;
 
-                // 指定された左上右下のポーティング値を更新します
+                // 指定された左上右下のパディング値を更新します
                 this.Control.SetPadding(0, 0, 0, 0);
                 this.SetPadding(0, 0, 0, 0);
             }

@@ -219,7 +219,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         }
 
         /// <summary>
-        /// 画面が再開した際にWedViewのレイアウト状態をリセットする処理
+        /// 画面が再開した際にWebViewのレイアウト状態をリセットする処理
         /// 上記OnMeasureで高さを変更する処理を実行したのち
         /// バックグラウンドに遷移すると、OnMeasure呼び出し前にWebViewが表示されてしまうため
         /// （結果、キーボードが表示されていないのにキーボードが押し上げた高さで表示される事象が発生）
@@ -388,7 +388,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Views.Extensions
         protected override void Dispose(bool disposing)
         {
             //アプリ実装用
-            //画面が再開した際にWedViewのレイアウト状態をリセットする処理
+            //画面が再開した際にWebViewのレイアウト状態をリセットする処理
             if (_activity != null)
             {
                 _activity.OnStopForWebView -= ResetWebViewLayout;
