@@ -29,7 +29,7 @@ namespace TalbeVia.Api.Bae.Codes
         /// <summary>
         /// アセスメント【小学(上）】
         /// </summary>
-        public const string AssessPrimaryUper = "5";
+        public const string AssessPrimaryUpper = "5";
         /// <summary>
         /// アセスメント【中学】
         /// </summary>
@@ -48,7 +48,7 @@ namespace TalbeVia.Api.Bae.Codes
         /// <summary>
         /// キャリアカウンセリング
         /// </summary>
-        public const string CarrerCounseling = "9";
+        public const string CareerCounseling = "9";
         /// <summary>
         /// 先輩相談
         /// </summary>

@@ -23,8 +23,8 @@ namespace TalbeVia.Api.Bae.Common
         public string SubText { get; set; }
 
         /// <summary>
-        /// ゼミ連穾情報を取得
-        /// または、ゼミ連穾情報を設定
+        /// ゼミ連絡情報を取得
+        /// または、ゼミ連絡情報を設定
         /// </summary>
         [JsonProperty("zemiText")]
         public string ZemiText { get; set; }

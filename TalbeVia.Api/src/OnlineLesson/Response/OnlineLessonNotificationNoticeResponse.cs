@@ -60,7 +60,7 @@ namespace TalbeVia.Api.OnlineLesson.Response
         public static readonly string NotificationNotFound = "0";
 
         /// <summary> お知らせあり（予約変更等） </summary>
-        public static readonly string ThereChangeResavation = "1";
+        public static readonly string ThereChangeReservation = "1";
 
         /// <summary> お知らせあり（予約変更等以外） </summary>
         public static readonly string ThereNotification = "2";
