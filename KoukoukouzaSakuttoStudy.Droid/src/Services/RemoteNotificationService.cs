@@ -79,7 +79,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             if (System.Threading.Tasks.Task.Run(async () => { return await new NotificationModel().RegistRegistrationID(MemberInfoManager.Instance.MemberID, MemberInfoManager.Instance.ProductLineCode, "KoukoukouzaSakuttoStudy", token); }).Result)
             {
                 // 通知用の登録IDを保存します
-                AppState.Parmanent.NotificationToken = token;
+                AppState.Permanent.NotificationToken = token;
             }
         }
 

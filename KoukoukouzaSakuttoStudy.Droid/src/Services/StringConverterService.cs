@@ -31,7 +31,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
 
             // The first call creates and saves a random 16-byte key. Later calls reuse it, so data
             // encrypted before the key is lost can no longer be decrypted.
-            if (AppState.Parmanent.ConversionKey == null)
+            if (AppState.Permanent.ConversionKey == null)
             {
                 SetConversionKey();
             }
@@ -45,7 +45,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             // that device. A 5-byte UTF-8 input is padded to one 16-byte block, which becomes 24
             // Base64 characters.
             rijndael.Mode = CipherMode.ECB;
-            rijndael.Key = AppState.Parmanent.ConversionKey;
+            rijndael.Key = AppState.Permanent.ConversionKey;
 
             byte[] strBytes = Encoding.UTF8.GetBytes(str);
             using (ICryptoTransform encryptor = rijndael.CreateEncryptor())
@@ -69,7 +69,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
                 return "";
             }
 
-            if (AppState.Parmanent.ConversionKey == null)
+            if (AppState.Permanent.ConversionKey == null)
             {
                 SetConversionKey();
             }
@@ -80,7 +80,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             rijndael.KeySize = 128;
             rijndael.Padding = PaddingMode.PKCS7;
             rijndael.Mode = CipherMode.ECB;
-            rijndael.Key = AppState.Parmanent.ConversionKey;
+            rijndael.Key = AppState.Permanent.ConversionKey;
 
             byte[] strBytes = Convert.FromBase64String(str);
             using (ICryptoTransform decryptor = rijndael.CreateDecryptor())
@@ -103,8 +103,8 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             {
                 rng.GetBytes(convertKeyBytes);
             }
-            AppState.Parmanent.ConversionKey = convertKeyBytes;
-            AppState.Parmanent.Save();
+            AppState.Permanent.ConversionKey = convertKeyBytes;
+            AppState.Permanent.Save();
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace KoukoukouzaSakuttoStudy.Droid.Services
             }
 
             // This method uses the key that is passed in and never the stored key.
-            if (AppState.Parmanent.ConversionKey == null)
+            if (AppState.Permanent.ConversionKey == null)
             {
                 SetConversionKey();
             }

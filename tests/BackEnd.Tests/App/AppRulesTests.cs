@@ -12,18 +12,18 @@ namespace BackEnd.Tests.App
     public class AppRulesTests
     {
         [Fact]
-        public void ParmanentStateIsSavedAndReadBackOnFirstUse()
+        public void PermanentStateIsSavedAndReadBackOnFirstUse()
         {
-            AppState.Parmanent.ConversionKey = new byte[] { 1, 2, 3 };
-            AppState.Parmanent.NotificationToken = "token-1";
-            AppState.Parmanent.Save();
+            AppState.Permanent.ConversionKey = new byte[] { 1, 2, 3 };
+            AppState.Permanent.NotificationToken = "token-1";
+            AppState.Permanent.Save();
 
             // A fresh copy of the shared project stands for a new start of the app: its first use reads the file.
             var restart = new AssemblyLoadContext("restart", isCollectible: true);
-            var parmanent = restart.LoadFromAssemblyPath(typeof(AppState).Assembly.Location).GetType(typeof(AppState.Parmanent).FullName);
+            var permanent = restart.LoadFromAssemblyPath(typeof(AppState).Assembly.Location).GetType(typeof(AppState.Permanent).FullName);
 
-            Assert.Equal(new byte[] { 1, 2, 3 }, parmanent.GetProperty("ConversionKey").GetValue(null));
-            Assert.Equal("token-1", parmanent.GetProperty("NotificationToken").GetValue(null));
+            Assert.Equal(new byte[] { 1, 2, 3 }, permanent.GetProperty("ConversionKey").GetValue(null));
+            Assert.Equal("token-1", permanent.GetProperty("NotificationToken").GetValue(null));
             restart.Unload();
         }
 
@@ -74,13 +74,13 @@ namespace BackEnd.Tests.App
         [Fact]
         public void StoredKeyEncryptsAndDecryptsAndIsKept()
         {
-            AppState.Parmanent.ConversionKey = null;
+            AppState.Permanent.ConversionKey = null;
             var service = new StringConverterService();
 
             var encrypted = service.GetEncryptedString("会員ID M00000001");
 
             Assert.NotEqual("会員ID M00000001", encrypted);
-            Assert.Equal(16, AppState.Parmanent.ConversionKey.Length);
+            Assert.Equal(16, AppState.Permanent.ConversionKey.Length);
             Assert.Equal("会員ID M00000001", service.GetDecryptedString(encrypted));
             Assert.Equal("", service.GetEncryptedString(null));
         }

@@ -12,7 +12,7 @@ namespace KoukoukouzaSakuttoStudy.Common.States
         /// <summary>
         /// 端末に保存する状態（初回利用時にファイルから読み込む）
         /// </summary>
-        public static class Parmanent
+        public static class Permanent
         {
             /// <summary>
             /// 文字列変換キー
@@ -24,7 +24,7 @@ namespace KoukoukouzaSakuttoStudy.Common.States
             /// </summary>
             public static string NotificationToken { get; set; }
 
-            static Parmanent()
+            static Permanent()
             {
                 if (!File.Exists(FilePath))
                 {
